@@ -1,0 +1,38 @@
+using VL.Core;
+
+namespace Example;
+
+/// <summary>A job: the nodes a user places for one task, updated once a frame.</summary>
+public abstract class Job : IDisposable
+{
+    protected Job(NodeContext context, TextWriter output)
+    {
+        Context = context;
+        Output = output;
+    }
+
+    protected NodeContext Context { get; }
+    protected TextWriter Output { get; }
+
+    public abstract void Update(Frame frame);
+
+    public virtual void Dispose()
+    {
+    }
+}
+
+public static class Jobs
+{
+    public static readonly IReadOnlyDictionary<string, Func<NodeContext, TextWriter, Job>> All = new Dictionary<string, Func<NodeContext, TextWriter, Job>>
+    {
+        ["start"] = (c, o) => new StartJob(c, o),
+    };
+}
+
+/// <summary>Only the application classes: each frame updates them.</summary>
+sealed class StartJob : Job
+{
+    public StartJob(NodeContext context, TextWriter output) : base(context, output) { }
+
+    public override void Update(Frame frame) => Output.WriteLine("applications updated");
+}

@@ -1,0 +1,33 @@
+// Stand-in for the host runtime: the helpers the generated code calls for defaults, recursion,
+// restoring region state, deserializing slot values and disposing child nodes.
+using System;
+using System.Collections.Generic;
+
+namespace VL.AppServices
+{
+    public static class CompilationHelper
+    {
+        /// <summary>A value that the caller's With passed under this key, else the field's current value.</summary>
+        public static T GetValueOrExisting<T>(IReadOnlyDictionary<string, object> values, string key, ref T existing)
+        {
+            if (values != null && values.TryGetValue(key, out var value) && value is T t)
+                return t;
+            return existing;
+        }
+
+        /// <summary>A default instance that recurses into its own default creation gets the instance under construction.</summary>
+        public static T ReportRecursive<T>(T instanceBeingConstructed) => instanceBeingConstructed;
+
+        /// <summary>Disposes a child node or value, so that one failing does not stop the others.</summary>
+        public static void ShieldedDisposeForManagedFields(object value)
+        {
+            try
+            {
+                (value as IDisposable)?.Dispose();
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
