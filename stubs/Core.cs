@@ -47,10 +47,9 @@ namespace VL.Core
     /// <summary>Services of an application; subscribing makes a registry the current one for a scope.</summary>
     public sealed class ServiceRegistry
     {
-        public static readonly ServiceRegistry Global = new ServiceRegistry();
+        static readonly ServiceRegistry Global = new ServiceRegistry();
         static readonly AsyncLocal<ServiceRegistry> current = new AsyncLocal<ServiceRegistry>();
 
-        public static ServiceRegistry Current => current.Value;
         public static ServiceRegistry CurrentOrGlobal => current.Value ?? Global;
 
         public CurrentSubscription MakeCurrentIfNone()
@@ -65,6 +64,34 @@ namespace VL.Core
         {
             readonly bool made;
             internal CurrentSubscription(bool made) => this.made = made;
+            public void Dispose()
+            {
+                if (made)
+                    current.Value = null;
+            }
+        }
+    }
+
+    /// <summary>The application a node runs in; making it current scopes a frame of work to it.</summary>
+    public sealed class AppHost
+    {
+        static readonly AppHost Global = new AppHost();
+        static readonly AsyncLocal<AppHost> current = new AsyncLocal<AppHost>();
+
+        public static AppHost CurrentOrGlobal => current.Value ?? Global;
+
+        public Frame MakeCurrentIfNone()
+        {
+            if (current.Value != null)
+                return new Frame(false);
+            current.Value = this;
+            return new Frame(true);
+        }
+
+        public readonly struct Frame : IDisposable
+        {
+            readonly bool made;
+            internal Frame(bool made) => this.made = made;
             public void Dispose()
             {
                 if (made)
@@ -105,7 +132,7 @@ namespace VL.Core
 
         public NodeContext __GetContext__() => context;
         public ServiceRegistry __GetServiceRegistry__() => ServiceRegistry.CurrentOrGlobal;
-        public ServiceRegistry __GetAppHost__() => ServiceRegistry.CurrentOrGlobal;
+        public AppHost __GetAppHost__() => AppHost.CurrentOrGlobal;
 
         protected virtual IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
         protected virtual object __ReadProperty__(string key) => null;

@@ -304,6 +304,7 @@ namespace _VL_Cameras_.Editors._3D
     using VL.Lib.IO;
     using _CoreLibBasics_.IO.Mouse;
     using _CoreLibBasics_.IO.Keyboard;
+    using Camera_HKLB3PgmAVIMC1vhgpaagj = global::_VL_Cameras_.Editors._3D.WASDCamera_P;
     
     #pragma warning disable 219, 162, 9113
     

@@ -1,5 +1,6 @@
 namespace _VL_Cameras_.Editors._3D
 {
+    using Camera_HKLB3PgmAVIMC1vhgpaagj = global::_VL_Cameras_.Editors._3D.WASDCamera_P;
     #pragma warning disable // Disable all warnings
 
     /// <summary>

@@ -7,7 +7,6 @@ using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Core.Import;
 
 using BooleanOps = _CoreLibBasics_.Primitive.Boolean._Operations_;
 using Float32Ops = _CoreLibBasics_.Primitive.Float32._Operations_;
@@ -205,7 +204,7 @@ public sealed class WASDCamera_P : PatchedObject<WASDCamera_P>, IDisposable
         MatrixOps.Invert(transform, out var invMatrix);
         // delta3d is rotated by the camera rotation, so a pan follows the current view direction
         // and not the world axes.
-        Vector3Ops.Transform(delta3d, transform, out var move3d);
+        Vector3Ops.Transform(new Vector3(delta3d, 0f), transform, out var move3d);
         Vector3Ops.OperatorPlus(newInterest, move3d, out var moved);
         // The interest is scaled by InterestScale, -1 by default, before it becomes a translation.
         // The view therefore moves the world by the negated interest. The unscaled value is what
