@@ -79,12 +79,3 @@ namespace VL.Lib.IO
         }
     }
 }
-
-namespace VL.Lib.IO.Notifications
-{
-    // PointManipulator2d imports this namespace without using anything from it; a namespace exists
-    // only through a type, so this empty one keeps the import valid.
-    internal static class NamespaceAnchor
-    {
-    }
-}

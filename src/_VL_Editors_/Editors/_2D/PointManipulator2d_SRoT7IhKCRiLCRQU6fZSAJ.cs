@@ -7,7 +7,6 @@ using VL.Core.CompilerServices;
 using VL.Lib.Animation;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
-using VL.Lib.IO.Notifications;
 
 #pragma warning disable 108
 
