@@ -7,22 +7,26 @@ public sealed class Applications : IDisposable
 {
     readonly TextWriter output;
     _VL_EditingFramework_.__auto.VL_EditingFrameworkApplication_P editingFramework;
+    _VL_Cameras_.__auto.VL_CamerasApplication_KufR6HoJJ0tMFJWFmyb2N5 cameras;
 
     public Applications(NodeContext context, TextWriter output)
     {
         this.output = output;
         editingFramework = _VL_EditingFramework_.__auto.VL_EditingFrameworkApplication_P.Create(context);
-        output.WriteLine("created VL.EditingFrameworkApplication");
+        cameras = _VL_Cameras_.__auto.VL_CamerasApplication_KufR6HoJJ0tMFJWFmyb2N5.Create(context);
+        output.WriteLine("created VL.EditingFrameworkApplication, VL.CamerasApplication");
     }
 
     public void Update()
     {
         editingFramework = editingFramework.Update();
+        cameras = cameras.Update();
     }
 
     public void Dispose()
     {
         ((IDisposable)editingFramework).Dispose();
-        output.WriteLine("disposed VL.EditingFrameworkApplication");
+        ((IDisposable)cameras).Dispose();
+        output.WriteLine("disposed VL.EditingFrameworkApplication, VL.CamerasApplication");
     }
 }

@@ -26,6 +26,11 @@ public static class Jobs
     public static readonly IReadOnlyDictionary<string, Func<NodeContext, TextWriter, Job>> All = new Dictionary<string, Func<NodeContext, TextWriter, Job>>
     {
         ["start"] = (c, o) => new StartJob(c, o),
+        ["camera2d"] = (c, o) => new Camera2dJob(c, o),
+        ["flat"] = (c, o) => new FlatCameraJob(c, o),
+        ["orbit"] = (c, o) => new OrbitCameraJob(c, o),
+        ["softimage"] = (c, o) => new SoftimageCameraJob(c, o),
+        ["wasd"] = (c, o) => new WasdCameraJob(c, o),
     };
 }
 

@@ -1,4 +1,5 @@
 using VL.Core;
+using VL.Lib.IO;
 
 namespace Example;
 
@@ -32,6 +33,8 @@ public static class Program
         {
             index++;
             output.Write($"frame {index}: ");
+            HostMouse.Default.Feed(frame.Mouse, frame.Pressed('L'), frame.Pressed('M'), frame.Pressed('R'), frame.Wheel);
+            HostKeyboard.Default.Feed(frame.Keys.Select(key => Enum.Parse<Keys>(key, true)));
             application.Update();
             running.Update(frame);
         }

@@ -39,7 +39,7 @@ namespace VL.Core
 
         public NodeContext WithDefinitionId(string documentId, string persistentId) => new NodeContext(IsImmutable, Path + "@" + documentId + "/" + persistentId);
 
-        public NodeContext CreateSubContext(string documentId, string persistentId, uint tracingId = 0) => new NodeContext(IsImmutable, Path + "/" + documentId + ":" + persistentId);
+        public NodeContext CreateSubContext(string DocumentId, string PersistentId, uint TracingId = 0) => new NodeContext(IsImmutable, Path + "/" + DocumentId + ":" + PersistentId);
 
         public override string ToString() => Path;
     }

@@ -72,12 +72,6 @@ namespace _CoreLibBasics_._3D.Vector3
         {
             Output_Out = Stride.Core.Mathematics.Vector3.TransformCoordinate(Input_In, Transformation_In);
         }
-
-        /// <summary>A 2D vector taken as the point (x, y, 0) through the matrix (a pan in the view plane taken into 3D).</summary>
-        public static void Transform(Stride.Core.Mathematics.Vector2 Input_In, Stride.Core.Mathematics.Matrix Transformation_In, out Stride.Core.Mathematics.Vector3 Output_Out)
-        {
-            Output_Out = Stride.Core.Mathematics.Vector3.TransformCoordinate(new Stride.Core.Mathematics.Vector3(Input_In, 0f), Transformation_In);
-        }
     }
 }
 
@@ -99,7 +93,8 @@ namespace _CoreLibBasics_._3D.Matrix
         public static void OperatorMultiply(Stride.Core.Mathematics.Matrix Input_In, Stride.Core.Mathematics.Matrix Input_2_In, out Stride.Core.Mathematics.Matrix Output_Out) => Output_Out = Input_In * Input_2_In;
 
         /// <summary>Input * Input 2: Input is applied first, then Input 2.</summary>
-        public static void Transform(Stride.Core.Mathematics.Matrix Input_In, Stride.Core.Mathematics.Matrix Input_2_In, out Stride.Core.Mathematics.Matrix Output_Out) => Output_Out = Input_In * Input_2_In;
+        /// <summary>Input transformed by Transformation: Transformation applies first, then Input, as the transform nodes put their own transform before the input.</summary>
+        public static void Transform(Stride.Core.Mathematics.Matrix Input_In, Stride.Core.Mathematics.Matrix Transformation_In, out Stride.Core.Mathematics.Matrix Output_Out) => Output_Out = Transformation_In * Input_In;
 
         public static void Translation(Stride.Core.Mathematics.Vector3 Translation_In, out Stride.Core.Mathematics.Matrix Output_Out) => Output_Out = Stride.Core.Mathematics.Matrix.Translation(Translation_In);
 

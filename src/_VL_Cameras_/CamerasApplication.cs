@@ -7,7 +7,6 @@ namespace _VL_Cameras_
     using System.Collections.Immutable;
     using System.Linq;
     using System.ComponentModel;
-    using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
     using VL.Core.Import;
     using VL.Core;
@@ -185,7 +184,6 @@ namespace _VL_Cameras_.__auto
     using System.Collections.Generic;
     using System.Collections.Immutable;
     using System.Linq;
-    using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
     using VL.Core.Import;
     using VL.Core;
@@ -293,7 +291,6 @@ namespace _VL_Cameras_.Editors._3D
     using Stride.Core.Mathematics;
     using System.Collections.Generic;
     using System.Linq;
-    using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
     using VL.Core.Import;
     using VL.Core;

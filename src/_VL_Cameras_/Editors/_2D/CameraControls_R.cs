@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using VL.Core;
-using VL.Lib.Animation;
-using VL.Lib.Basics.Resources;
-using VL.Lib.Basics.Video;
 using Random = System.Random;
 using Stride.Core.Mathematics;
 using VL.Lib.IO;

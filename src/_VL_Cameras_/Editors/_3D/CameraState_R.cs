@@ -4,10 +4,7 @@ using System.Collections.Immutable;
 using System.Runtime.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 using VL.Core.Import;
-using VL.Core.Reactive;
-using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 
 #nullable enable
