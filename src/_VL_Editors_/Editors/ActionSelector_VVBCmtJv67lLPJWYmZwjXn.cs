@@ -1,6 +1,5 @@
 using System;
 using VL.Core;
-using VL.Lib.Basics.Imaging;
 using VL.Core.CompilerServices;
 using VL.Lib.Mathematics;
 using VL.Model;

@@ -13,10 +13,7 @@ namespace _VL_Editors_.Editors
     using global::VL.Lib.Mathematics;
     using global::VL.Core;
     using global::VL.Core.CompilerServices;
-    using global::VL.Core.Diagnostics;
     using global::VL.Core.Import;
-    using global::VL.Core.Reactive;
-    using global::VL.Core.Operations;
     #endregion PreProcessor
 
 /// <summary>

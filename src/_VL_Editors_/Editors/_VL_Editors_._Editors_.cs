@@ -2,13 +2,8 @@ namespace _VL_Editors_.Editors
 {
   using System;
   using System.Runtime;
-  using VL.Lib.Animation;
-  using VL.Lib.Basics.Fonts;
-  using VL.Lib.Basics.Resources;
   using VL.Lib.Collections;
   using VL.Lib.Math;
-  using VL.Lib.Reactive;
-  using VL.Lib.Text;
   using VL.Core;
   
   #pragma warning disable 162, 219, 414, 1591

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Core.CompilerServices;
-using VL.Lib.Animation;
-using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 
 #pragma warning disable 108

@@ -10,7 +10,6 @@ using VL.Lib.Collections;
 using VL.Model;
 using _VL_Bezier_Cubic_.Math;
 using _VL_Editors_.Editors.Bezier;
-using _VL_Gizmos_.Gizmos;
 using _CoreLibBasics_.Control;
 namespace _VL_Editors_.Editors._3D
 {
@@ -282,7 +281,7 @@ namespace _VL_Editors_.Editors._3D
             {
                 // The spline is rebuilt from resultKnots every frame, reusing the previous spline
                 // knots so an unchanged curve keeps the same spread.
-                var span = CollectionExtensions.AsSpan<EditableBezierKnot_R<Vector3>>(resultKnots);
+                var span = VL.Core.CompilerServices.CollectionExtensions.AsSpan<EditableBezierKnot_R<Vector3>>(resultKnots);
                 foreach (var editableKnot in span)
                 {
                     global::_VL_Editors_.Editors.Bezier._Operations_.ToBezierKnot<Vector3, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(editableKnot, out var splineKnot);

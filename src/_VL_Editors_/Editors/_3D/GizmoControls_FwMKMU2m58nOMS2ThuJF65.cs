@@ -361,7 +361,7 @@ namespace _VL_Editors_.Editors._3D
             var __local_return = this;
             // Initial state before any Update. Until the first enabled frame, the output is this
             // default.
-            Controls = global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>.CreateDefault<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
+            Controls = global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>.CreateDefault<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
             __p_F9rSqye8DEBNBIqHDr1BJt = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_F9rSqye8DEBNBIqHDr1BJt;
             __p_RqSXQTw9YPILpLnlIplntT = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_RqSXQTw9YPILpLnlIplntT;
             __p_Iibogj8YyDkM2vgSJaggsZ = (global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t)__local___p_Iibogj8YyDkM2vgSJaggsZ;
@@ -393,7 +393,7 @@ namespace _VL_Editors_.Editors._3D
             var __local_return = this;
             // Same starting state as the context-aware creation path, so both creation paths begin
             // from equal Controls.
-            Controls = global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>.CreateDefault<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
+            Controls = global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>.CreateDefault<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
             __p_Iibogj8YyDkM2vgSJaggsZ = global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t.CreateDefault();
             __p_FmDhCqW2dFsNv9WzvKxmHe = global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ.CreateDefault();
             __p_CwsQ1o8k0O5NemqWxQWIXB = global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv.CreateDefault();

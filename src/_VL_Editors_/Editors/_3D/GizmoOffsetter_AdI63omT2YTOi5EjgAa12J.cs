@@ -67,7 +67,7 @@ namespace _VL_Editors_.Editors._3D {
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Creation)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Show, true, VL.Model.PinGroupKind.None, 0)]
         public static GizmoOffsetter_AdI63omT2YTOi5EjgAa12J CreateDefault() { 
-            var result = new GizmoOffsetter_AdI63omT2YTOi5EjgAa12J(VL.Core.NodeContext.Default, PatchedObject.NewIdentity());
+            var result = new GizmoOffsetter_AdI63omT2YTOi5EjgAa12J(VL.Core.NodeContext.Default, VL.Core.PatchedObject.NewIdentity());
             return result.__CreateDefault__();
         }
         

@@ -277,10 +277,10 @@ namespace _VL_Editors_.Editors._3D
             // Passing true makes the first Update report a change. Init therefore runs on the
             // first frame without any input change.
             bool gizmoSizeChangedOnCreate = true;
-            var gizmoSizeChanged = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.Create<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(gizmoSizeContext, gizmoSizeChangedOnCreate);
+            var gizmoSizeChanged = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.Create<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(gizmoSizeContext, gizmoSizeChangedOnCreate);
             var pickSizeContext = context.CreateSubContext("RMDMfKmnIrVPStLdWe8u30", "PpJ6SJv3zSZYgIezEpREc7", 158946u);
             bool pickSizeChangedOnCreate = true;
-            var pickSizeChanged = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.Create<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(pickSizeContext, pickSizeChangedOnCreate);
+            var pickSizeChanged = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.Create<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(pickSizeContext, pickSizeChangedOnCreate);
             var viewProjectionContext = context.CreateSubContext("RMDMfKmnIrVPStLdWe8u30", "PHjC8DujbPcElfPhm5wmQx", 158984u);
             var defaultMatrix = _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
             // The held view projection starts as a default matrix until the first idle frame
@@ -296,7 +296,7 @@ namespace _VL_Editors_.Editors._3D
             var positionContext = context.CreateSubContext("RMDMfKmnIrVPStLdWe8u30", "RNfenOiZQPOP6bMgYUjfno", 159029u);
             // The same first-frame change for position also forces the first Translate.
             bool positionChangedOnCreate = true;
-            var positionChanged = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<Stride.Core.Mathematics.Vector3>.Create<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(positionContext, positionChangedOnCreate);
+            var positionChanged = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<Stride.Core.Mathematics.Vector3>.Create<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(positionContext, positionChangedOnCreate);
             var editFlipFlop = _CoreLibBasics_.Control.FlipFlop_CJjTkCTbntqL2s5d9CL0vC.Create(context.CreateSubContext("RMDMfKmnIrVPStLdWe8u30", "UCq16QjVlWnFlyR8bsn0P9", 159050u));
             var toggle = _CoreLibBasics_.Control.Toggle_NRtjXBFlZv8LkW1dAEOgnz.Create(context.CreateSubContext("RMDMfKmnIrVPStLdWe8u30", "LRhtSGMRfPmF26nwAIvjLs", 159059u));
             var @__instance__ = this;
@@ -324,9 +324,9 @@ namespace _VL_Editors_.Editors._3D
             _ = VL.Core.NodeContext.Default;
             var @__instance__ = this;
             @__instance__.Editing = false;
-            this.__p_NIrHeqn3PCaO6pPtBk2eRo = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.CreateDefault<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
-            this.__p_PpL6WAg0dQOMpAucGnUJk3 = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.CreateDefault<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
-            this.__p_RNfenOiZQPOP6bMgYUjfno = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<Stride.Core.Mathematics.Vector3>.CreateDefault<global::_VL_Editors_.Editors._3D.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
+            this.__p_NIrHeqn3PCaO6pPtBk2eRo = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.CreateDefault<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
+            this.__p_PpL6WAg0dQOMpAucGnUJk3 = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<float>.CreateDefault<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
+            this.__p_RNfenOiZQPOP6bMgYUjfno = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<Stride.Core.Mathematics.Vector3>.CreateDefault<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
             this.__p_GfTMsHcCCagLR8OXsanPqs = _VL_Editors_.Editors._3D.GizmoModel_R.CreateDefault();
             this.__p_LRpjAKLQkNpP03rpISzfQa = _CoreLibBasics_.Control.Toggle_NRtjXBFlZv8LkW1dAEOgnz.CreateDefault();
             this.__p_CSKgIdQVlILLhyyqHUJn9e = _CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr.CreateDefault();

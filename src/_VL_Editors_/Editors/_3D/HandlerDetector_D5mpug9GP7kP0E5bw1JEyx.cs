@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using VL.Core;
 using VL.Lib.Collections;
+using TranslateAxisDetection_BqtC7Hby5zRLTdvJl8kZ1Y = global::_VL_Editors_.Editors._3D.TranslateAxisDetection_P;
 
 namespace _VL_Editors_.Editors._3D
 {

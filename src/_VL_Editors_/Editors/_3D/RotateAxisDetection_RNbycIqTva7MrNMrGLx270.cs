@@ -6,20 +6,12 @@ using System.Collections.Immutable;
 using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 using VL.Core;
-using VL.Lib.Basics.Resources;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
-using VL.Core.Reactive;
 using VL.Lib.Collections;
 using VL.Lib.IO;
-using VL.Lib.Model;
 using VL.Model;
-using VL.Lib.Reactive;
-using VL.Lib.Science.Optics;
 using VL.Core.Import;
 using VL.Lib.Mathematics;
-using VL.Lib.Animation;
-using VL.Lib.Text;
 #pragma warning disable CS0169, CS0649, CS8019, CS0105, CS1591, CA1822, IDE1006
 
 namespace _VL_Editors_.Editors._3D

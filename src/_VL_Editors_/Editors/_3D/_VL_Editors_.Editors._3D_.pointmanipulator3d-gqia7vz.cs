@@ -19,7 +19,7 @@ namespace _VL_Editors_.Editors._3D
     [VL.AppServices.CompilerServices.Element(TracingId = 154027u, DocumentId = "RMDMfKmnIrVPStLdWe8u30", PersistentId = "GQIA7vZy239LZeN2s3lf2n", Name = "PointManipulator3d")]
     [VL.Core.CompilerServices.Name("PointManipulator3d")]
     [VL.Core.CompilerServices.Smell(SymbolSmell.Internal)]
-    public sealed class PointManipulator3d_GQIA7vZy239LZeN2s3lf2n<T> : VL.Core.PatchedObject, IDisposable where T : System.Collections.Generic.IEnumerable<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>>    {
+    public sealed class PointManipulator3d_GQIA7vZy239LZeN2s3lf2n<T> : VL.Core.PatchedObject, IDisposable where T : System.Collections.Generic.IEnumerable<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>>    {
         /// <summary>
         /// These static slots are shared by every instance with the same T. Changing one changes
         /// every node of that type.
@@ -73,7 +73,7 @@ namespace _VL_Editors_.Editors._3D
         [return: VL.Core.CompilerServices.Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
         public PointManipulator3d_GQIA7vZy239LZeN2s3lf2n<T> Update(
             [VL.Core.CompilerServices.Pin("Points", PinVisibility.Visible, false, PinGroupKind.None, 0)] T Points_In, 
-            [VL.Core.CompilerServices.Pin("PointEditor Controls", PinVisibility.Visible, false, PinGroupKind.None, 0)] global::_VL_Editors_.Editors._3D.PointEditorControlsData_R PointEditor_Controls_In, 
+            [VL.Core.CompilerServices.Pin("PointEditor Controls", PinVisibility.Visible, false, PinGroupKind.None, 0)] global::_VL_Editors_.Editors.PointEditorControlsData_R PointEditor_Controls_In, 
             [VL.Core.CompilerServices.Pin("Gizmo Controls", PinVisibility.Visible, false, PinGroupKind.None, 0)] global::_VL_Editors_.Editors._3D.GizmoControlsState_R<Stride.Core.Mathematics.Vector3, bool, bool, bool> Gizmo_Controls_In, 
             [VL.AppServices.CompilerServices.SerializedDefaultValue("1", false)] [VL.Core.CompilerServices.Pin("Step Size", PinVisibility.Visible, false, PinGroupKind.None, 0)] float Step_Size_In, 
             [VL.AppServices.CompilerServices.SerializedDefaultValue("1", false)] [VL.Core.CompilerServices.Pin("Gizmo Size", PinVisibility.Visible, false, PinGroupKind.None, 0)] float Gizmo_Size_In, 
@@ -81,7 +81,7 @@ namespace _VL_Editors_.Editors._3D
             [VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] [VL.Core.CompilerServices.Pin("Camera Idle", PinVisibility.Visible, false, PinGroupKind.None, 0)] bool Camera_Idle_In, 
             [VL.Core.CompilerServices.Pin("Pick Size", PinVisibility.Visible, false, PinGroupKind.None, 0)] float Pick_Size_In, 
             
-            [VL.Core.CompilerServices.Pin("Points", PinVisibility.Visible, false, PinGroupKind.None, 0)] out VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>> Points_Out, 
+            [VL.Core.CompilerServices.Pin("Points", PinVisibility.Visible, false, PinGroupKind.None, 0)] out VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>> Points_Out, 
             [VL.Core.CompilerServices.Pin("Result", PinVisibility.Visible, false, PinGroupKind.None, 0)] out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Result_Out, 
             [VL.Core.CompilerServices.Pin("Editing", PinVisibility.Visible, false, PinGroupKind.None, 0)] out bool Editing_Out, 
             [VL.Core.CompilerServices.Pin("Selection Updated", PinVisibility.Visible, false, PinGroupKind.None, 0)] out bool Selection_Updated_Out, 
@@ -177,7 +177,7 @@ namespace _VL_Editors_.Editors._3D
             // stable base instead of being re-applied to points that have already moved.
             _CoreLibBasics_.Control._Operations_.Switch_Boolean<T>(togEdgeNOTGizmo__InverseOUT, Points_In, GetValue__Value, out TSwitchI16);
             
-            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>> UpdatePointsI1;
+            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>> UpdatePointsI1;
             // Screen data for the points is computed from the switched set with the current
             // ViewProjection. Hover and marquee picking then test against positions under the
             // current camera.
@@ -208,7 +208,7 @@ namespace _VL_Editors_.Editors._3D
             // selection logic reads these values from the current frame only.
             PointEditor_Controls_In.Split(out mousePositionPointer, out isHoveringPointer, out Marquee, out Marquee_LeftMouseButtonPressed, out Marquee_Active, out Marquee_Start, out Marquee_Started, out Marquee_LeftMouseButtonReleased, out Marquee_RightMouseButtonReleased, out Marquee_End, out Controls_Scale, out Controls_Rotate, out Controls_Translate, out Marquee_Add, out Marquee_Remove);
             
-            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>> HoverWithMouse__Points;
+            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>> HoverWithMouse__Points;
             bool HoverWithMouse__Hover;
             // Hover picking is given the gizmo idle flag and uses the same Pick Size as the
             // marquee.
@@ -219,7 +219,7 @@ namespace _VL_Editors_.Editors._3D
             // view. This stops a gizmo drag from also dragging a marquee.
             _CoreLibBasics_.Primitive.Boolean._Operations_.AND(Gizmo__Idle, isHoveringPointer, out andGizmoIdleANDIsHovering);
             
-            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>> SelectWithMarquee__Points;
+            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>> SelectWithMarquee__Points;
             bool SelectWithMarquee__SelectionChanged;
             _VL_Editors_.Editors._Operations_.SelectWithMarquee<Stride.Core.Mathematics.Vector3>(HoverWithMouse__Points, Marquee, Pick_Size_In, andGizmoIdleANDIsHovering, Marquee_Start, out SelectWithMarquee__Points, out SelectWithMarquee__SelectionChanged);
             
@@ -235,16 +235,16 @@ namespace _VL_Editors_.Editors._3D
             // state name says editing, but the input is the hover flag.
             togEdgeEditing__State = __p_OT1oLEHk6snNii8PBdbeU4.Update(isHoveringPointer, out togEdgeEditing__Enter, out togEdgeEditing__Leave);
             
-            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>> SelectPoints__Points;
+            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>> SelectPoints__Points;
             bool SelectPoints__Selecting;
             bool SelectPoints__SelectionChanged;
-            _VL_Editors_.Editors._Operations_.SelectPoints<VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>>, Stride.Core.Mathematics.Vector3>(SelectWithMarquee__Points, HoverWithMouse__Hover, Gizmo__Idle, orControlsScaleORControlsRotateORControlsTranslate, Marquee_Active, Marquee_Start, Marquee_End, togEdgeEditing__Enter, togEdgeEditing__Leave, Marquee_Started, out SelectPoints__Points, out SelectPoints__Selecting, out SelectPoints__SelectionChanged);
+            _VL_Editors_.Editors._Operations_.SelectPoints<VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>>, Stride.Core.Mathematics.Vector3>(SelectWithMarquee__Points, HoverWithMouse__Hover, Gizmo__Idle, orControlsScaleORControlsRotateORControlsTranslate, Marquee_Active, Marquee_Start, Marquee_End, togEdgeEditing__Enter, togEdgeEditing__Leave, Marquee_Started, out SelectPoints__Points, out SelectPoints__Selecting, out SelectPoints__SelectionChanged);
             
-            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>> EditPoints__Points;
+            VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>> EditPoints__Points;
             VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> EditPoints__Result;
             // Applies the gizmo deltas around the pivot averaged from the switched points. The
             // busy flag tells it whether an edit is in progress.
-            _Operations_.EditPoints3d<VL.Lib.Collections.Spread<global::_VL_Editors_.Editors._3D.EditablePoint_R<Stride.Core.Mathematics.Vector3>>>(SelectPoints__Points, averageI18, togEdgeNOTGizmo__InverseOUT, Gizmo__RotateDelta, Gizmo__TranslateDelta, Gizmo__ScaleDelta, Gizmo__Translation, out EditPoints__Points, out EditPoints__Result);
+            _Operations_.EditPoints3d<VL.Lib.Collections.Spread<global::_VL_Editors_.Editors.EditablePoint_R<Stride.Core.Mathematics.Vector3>>>(SelectPoints__Points, averageI18, togEdgeNOTGizmo__InverseOUT, Gizmo__RotateDelta, Gizmo__TranslateDelta, Gizmo__ScaleDelta, Gizmo__Translation, out EditPoints__Points, out EditPoints__Result);
             
             bool orIsHoveringORControls;
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(isHoveringPointer, orControlsScaleORControlsRotateORControlsTranslate, out orIsHoveringORControls);
