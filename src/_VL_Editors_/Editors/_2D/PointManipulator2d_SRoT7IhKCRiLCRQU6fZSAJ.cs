@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Core.CompilerServices;
-using VL.Lib.Animation;
-using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
-using VL.Lib.IO.Notifications;
 
 #pragma warning disable 108
 
