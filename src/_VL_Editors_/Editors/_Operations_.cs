@@ -230,9 +230,10 @@ namespace _VL_Editors_.Editors
         /// key is held. A press picks the hovered point, Space picks the key-hovered point: with
         /// Toggle (Control) the picked point flips its selection, with Add (Shift) it is added,
         /// otherwise it becomes the only selected point. A press over no point without Toggle or
-        /// Add clears the selection. Select All selects every point. The end of a press ends the
-        /// marquee and clears its marks (SelectionModifier). Selecting tells whether one of these
-        /// inputs was handled this frame, Selection Changed whether any point's selection changed.
+        /// Add clears the selection. Select All selects every point but the locked ones. The end of
+        /// a press ends the marquee and clears its marks (SelectionModifier). Selecting tells
+        /// whether one of these inputs was handled this frame, Selection Changed whether any
+        /// point's selection changed.
         /// </summary>
         public static void SelectPoints<TPoints, T>(TPoints Points_In, bool Hovering_In, bool Gizmo_Idle_In, bool Transform_Key_In, bool Toggle_In, bool Add_In, bool Select_All_In, bool Press_In, bool Release_In, bool Select_Key_Hovered_In, out Spread<EditablePoint_R<T>> Points_Out, out bool Selecting_Out, out bool Selection_Changed_Out)
             where TPoints : IEnumerable<EditablePoint_R<T>>
@@ -256,25 +257,9 @@ namespace _VL_Editors_.Editors
                 {
                     var result = point;
                     if (click && (Hovering_In || (!Toggle_In && !Add_In)))
-                    {
-                        var picked = Hovering_In && point.Hovered;
-                        if (Toggle_In)
-                            result = picked ? (result.Selected ? result.DeSelect() : result.Select()) : result;
-                        else if (Add_In)
-                            result = picked ? result.Select() : result;
-                        else
-                            result = picked ? result.Select() : result.DeSelect();
-                    }
+                        result = Pick(result, Hovering_In && result.Hovered);
                     if (keyPick)
-                    {
-                        var picked = result.KeyHovered;
-                        if (Toggle_In)
-                            result = picked ? (result.Selected ? result.DeSelect() : result.Select()) : result;
-                        else if (Add_In)
-                            result = picked ? result.Select() : result;
-                        else
-                            result = picked ? result.Select() : result.DeSelect();
-                    }
+                        result = Pick(result, result.KeyHovered);
                     if (selectAll)
                         result = result.Select();
                     if (Release_In)
@@ -286,12 +271,21 @@ namespace _VL_Editors_.Editors
             Points_Out = builder.Commit();
             Selecting_Out = click || keyPick || selectAll;
             Selection_Changed_Out = changed;
+
+            EditablePoint_R<T> Pick(EditablePoint_R<T> point, bool picked)
+            {
+                if (Toggle_In)
+                    return picked ? (point.Selected ? point.DeSelect() : point.Select()) : point;
+                if (Add_In)
+                    return picked ? point.Select() : point;
+                return picked ? point.Select() : point.DeSelect();
+            }
         }
 
         /// <summary>
-        /// The mean position of the selected points and their number: the pivot and the point
-        /// count of the gizmo. With no point selected the average is NaN (0 / 0), which callers
-        /// replace with their fallback.
+        /// The mean position of the points an edit moves (selected and not locked) and their number:
+        /// the pivot and the point count of the gizmo. With no such point the average is NaN
+        /// (0 / 0), which callers replace with their fallback.
         /// </summary>
         public static void Average<TPoints, T, AdM>(TPoints Points_In, out T Average_Out, out int Count_Out)
             where TPoints : IEnumerable<EditablePoint_R<T>>
@@ -304,7 +298,7 @@ namespace _VL_Editors_.Editors
             {
                 foreach (var point in Points_In)
                 {
-                    if (!point.Selected)
+                    if (!point.Selected || point.Locked)
                         continue;
                     adaptive.OperatorPlus(sum, point.Position, out sum);
                     count++;
