@@ -109,11 +109,13 @@ namespace _VL_Editors_.Editors.Bezier
         }
 
         /// <summary>
-        /// Moves the keyboard hover (KeyHovered) over the knots. Hover Next and Hover Previous move it
-        /// to the point of the next or previous knot, wrapping around (from no hover: the first or the
-        /// last knot). Hover Control moves it within the hovered knot from the point to Control1, to
-        /// Control2 and back, skipping hidden handles. Reset (a mouse press) ends the keyboard hover.
-        /// At most one point is key hovered afterwards.
+        /// Moves the keyboard hover (KeyHovered) over the knots, as the point editors' HoverWithKeys
+        /// does over points: Reset (a mouse press) clears it first; Hover Next puts it on the point of
+        /// the knot after the one hovered now, Hover Previous on the one before, wrapping around and
+        /// skipping locked points, starting from the key-hovered knot, else from the knot under the
+        /// mouse, else from the first (Next) or last (Previous) knot; both at once move nothing. Then
+        /// Hover Control moves it within its knot from the point to Control1, to Control2 and back,
+        /// skipping hidden handles. At most one point is key hovered afterwards.
         /// </summary>
         public static void HoverWithKeys<T, AdM>(Spread<EditableBezierKnot_R<T>> Knots_In, bool Hover_Next_In, bool Hover_Previous_In, bool Hover_Control_In, bool Reset_In, out Spread<EditableBezierKnot_R<T>> Knots_Out)
             where AdM : struct
@@ -121,21 +123,34 @@ namespace _VL_Editors_.Editors.Bezier
             int count = Knots_In.Count;
             int hoveredKnot = -1;
             int hoveredPart = 0;
-            for (int i = 0; i < count && hoveredKnot < 0; i++)
+            int mouseKnot = -1;
+            for (int i = 0; i < count; i++)
             {
                 Knots_In[i].Split(out var point, out var control1, out var control2, out int _);
-                if (point.KeyHovered || control1.KeyHovered || control2.KeyHovered)
+                if (hoveredKnot < 0 && !Reset_In && (point.KeyHovered || control1.KeyHovered || control2.KeyHovered))
                 {
                     hoveredKnot = i;
                     hoveredPart = point.KeyHovered ? 0 : control1.KeyHovered ? 1 : 2;
                 }
+                if (mouseKnot < 0 && (point.Hovered || control1.Hovered || control2.Hovered))
+                    mouseKnot = i;
             }
 
-            int step = (Hover_Next_In ? 1 : 0) - (Hover_Previous_In ? 1 : 0);
-            if (step != 0 && count > 0)
+            int step = Hover_Next_In == Hover_Previous_In ? 0 : (Hover_Next_In ? 1 : -1);
+            if (step != 0)
             {
-                hoveredKnot = hoveredKnot < 0 ? (step > 0 ? 0 : count - 1) : ((hoveredKnot + step) % count + count) % count;
-                hoveredPart = 0;
+                int start = hoveredKnot >= 0 ? hoveredKnot : mouseKnot;
+                int index = start >= 0 ? start : (step > 0 ? -1 : count);
+                for (int tries = 0; tries < count; tries++)
+                {
+                    index = ((index + step) % count + count) % count;
+                    if (!Knots_In[index].Point.Locked)
+                    {
+                        hoveredKnot = index;
+                        hoveredPart = 0;
+                        break;
+                    }
+                }
             }
             if (Hover_Control_In && hoveredKnot >= 0)
             {
@@ -145,8 +160,6 @@ namespace _VL_Editors_.Editors.Bezier
                     hoveredPart = (hoveredPart + 1) % 3;
                 while ((hoveredPart == 1 && control1.Locked) || (hoveredPart == 2 && control2.Locked));
             }
-            if (Reset_In)
-                hoveredKnot = -1;
 
             var knots = new List<EditableBezierKnot_R<T>>(count);
             for (int i = 0; i < count; i++)
