@@ -213,10 +213,12 @@ namespace _VL_Editors_.Editors._3D
 
         /// <summary>
         /// The rotation ring nearest along the ray (index i is the ring about axis i): the ray meets
-        /// the ring's plane between Gizmo Size - Pick Size/2 and Gizmo Size + Pick Size/2 from
-        /// Position, both bounds excluded. A ring is enabled when Enabled Axis frees both axes it
-        /// turns along. Angle is where on the ring the ray meets it, in cycles from the ring's local
-        /// Y towards its local Z (0 for a miss).
+        /// the ring's plane less than Gizmo Size + Pick Size/2 and at least Gizmo Size - Pick Size/2
+        /// from Position. The node RotateAxisDetection tests the planes, fed these two radii (it hits
+        /// within its Pick Size times its factor): the ring is where the outer disc is hit and the
+        /// inner one is not. A ring is enabled when Enabled Axis frees both axes it turns along; its
+        /// plane from Rotation Planes gives the hit's distance along the ray. Angle is where on the
+        /// ring the ray meets it, in cycles from the ring's local Y towards its local Z (0 for a miss).
         /// </summary>
         public static void RotateAxisDetection<T>(Ray Pick_Ray_In, T Rotation_Planes_In, Vector3 Enabled_Axis_In, Vector3 Position_In, float Gizmo_Size_In, float Pick_Size_In, out float Distance_Out, out Vector3 Axis_Out, out bool Hit_Out, out float Angle_Out)
             where T : IEnumerable<Plane>
@@ -225,16 +227,19 @@ namespace _VL_Editors_.Editors._3D
             Axis_Out = Vector3.Zero;
             Hit_Out = false;
             Angle_Out = 0f;
+            var factor = RotateAxisDetection_RNbycIqTva7MrNMrGLx270.__slot_VsjAy4BUNVLMoip3vucVCS;
+            var detection = RotateAxisDetection_RNbycIqTva7MrNMrGLx270.Create(VL.Core.NodeContext.Default);
+            detection = detection.Update<Spread<Vector3>, float, global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(Pick_Ray_In, Matrix.Translation(Position_In), GizmoAxisRotations, (Gizmo_Size_In + 0.5f * Pick_Size_In) / factor, out var outer, out _);
+            detection.Update<Spread<Vector3>, float, global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(Pick_Ray_In, Matrix.Translation(Position_In), GizmoAxisRotations, (Gizmo_Size_In - 0.5f * Pick_Size_In) / factor, out var inner, out _);
             var index = 0;
             foreach (var plane in Rotation_Planes_In)
             {
                 if (index < 3 && Enabled_Axis_In[(index + 1) % 3] != 0f && Enabled_Axis_In[(index + 2) % 3] != 0f)
                 {
-                    CollisionOps.RayIntersectsPlane(Pick_Ray_In, plane, out var success, out var position);
+                    CollisionOps.RayIntersectsPlane(Pick_Ray_In, plane, out _, out var position);
                     var offset = position - Position_In;
-                    var onRing = MathF.Abs(offset.Length() - Gizmo_Size_In) < 0.5f * Pick_Size_In;
                     var distance = Vector3.Distance(Pick_Ray_In.Position, position);
-                    if (success && onRing && distance < Distance_Out)
+                    if (outer[index] != 0f && inner[index] == 0f && distance < Distance_Out)
                     {
                         Distance_Out = distance;
                         Axis_Out = GizmoUnitAxis(index);
