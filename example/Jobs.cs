@@ -32,6 +32,7 @@ public static class Jobs
         ["softimage"] = (c, o) => new SoftimageCameraJob(c, o),
         ["wasd"] = (c, o) => new WasdCameraJob(c, o),
         ["point3d"] = (c, o) => new PointEditor3dJob(c, o),
+        ["gizmo"] = (c, o) => new GizmoJob(c, o),
     };
 }
 
