@@ -31,6 +31,8 @@ public static class Jobs
         ["orbit"] = (c, o) => new OrbitCameraJob(c, o),
         ["softimage"] = (c, o) => new SoftimageCameraJob(c, o),
         ["wasd"] = (c, o) => new WasdCameraJob(c, o),
+        ["rw"] = (c, o) => new ReaderWriterJob(c, o),
+        ["rwbezier"] = (c, o) => new BezierReaderWriterJob(c, o),
     };
 }
 
