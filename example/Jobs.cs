@@ -33,6 +33,8 @@ public static class Jobs
         ["wasd"] = (c, o) => new WasdCameraJob(c, o),
         ["point3d"] = (c, o) => new PointEditor3dJob(c, o),
         ["gizmo"] = (c, o) => new GizmoJob(c, o),
+        ["rw"] = (c, o) => new ReaderWriterJob(c, o),
+        ["rwbezier"] = (c, o) => new BezierReaderWriterJob(c, o),
     };
 }
 
