@@ -1,10 +1,9 @@
 using System.Collections.Immutable;
-using _CoreLibBasics_.Math;
-using _CoreLibBasics_.Primitive;
 using _VL_Editors_.Editors;
 using Stride.Core.Mathematics;
 using VL.Core;
 using VL.Lib.Collections;
+using Adaptive = _VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30;
 using Ops = _VL_Editors_.Editors._Operations_;
 using Ops2d = _VL_Editors_.Editors._2D._Operations_;
 using Ops3d = _VL_Editors_.Editors._3D._Operations_;
@@ -13,18 +12,6 @@ namespace Tests;
 
 public class PointOperationsTests
 {
-    // The adaptive operations the point code needs for 2D and 3D points, each forwarding to the
-    // operation the editors' own adaptive implementations use.
-    struct Adaptive : IAdaptiveCreateDefault<Vector2>, IAdaptiveCreateDefault<Vector3>, IAdaptiveToXYZ<Vector2>,
-        IAdaptiveOperatorPlus<Vector2>, IAdaptiveOperatorDivide_Scale<Vector2>
-    {
-        public void CreateDefault(out Vector2 Output_Out) => Output_Out = _CoreLibBasics_._2D.Vector2._Operations_.CreateDefault();
-        public void CreateDefault(out Vector3 Output_Out) => Output_Out = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
-        public void ToXYZ(Vector2 Vector_In, out Vector3 Output_Out) => Ops2d.ToXYZ(Vector_In, out Output_Out);
-        public void OperatorPlus(Vector2 Input_In, Vector2 Input_2_In, out Vector2 Output_Out) => _CoreLibBasics_._2D.Vector2._Operations_.OperatorPlus(Input_In, Input_2_In, out Output_Out);
-        public void OperatorDivide_Scale(Vector2 Input_In, float Scalar_In, out Vector2 Output_Out) => _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide_Scale(Input_In, Scalar_In, out Output_Out);
-    }
-
     static EditablePoint_R<Vector2> Point(Vector2 position, int id = 0) => EditablePoint_R<Vector2>.Create<Adaptive>(NodeContext.Default, position, id);
 
     static EditablePoint_R<Vector3> Point(Vector3 position) => EditablePoint_R<Vector3>.Create<Adaptive>(NodeContext.Default, position, 0);
