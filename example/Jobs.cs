@@ -31,6 +31,7 @@ public static class Jobs
         ["orbit"] = (c, o) => new OrbitCameraJob(c, o),
         ["softimage"] = (c, o) => new SoftimageCameraJob(c, o),
         ["wasd"] = (c, o) => new WasdCameraJob(c, o),
+        ["point2d"] = (c, o) => new PointEditor2dJob(c, o),
     };
 }
 
