@@ -35,6 +35,7 @@ public static class Jobs
         ["gizmo"] = (c, o) => new GizmoJob(c, o),
         ["rw"] = (c, o) => new ReaderWriterJob(c, o),
         ["rwbezier"] = (c, o) => new BezierReaderWriterJob(c, o),
+        ["point2d"] = (c, o) => new PointEditor2dJob(c, o),
     };
 }
 
