@@ -5,7 +5,7 @@ using VL.Lib.Collections;
 using _VL_Bezier_Cubic_.Math;
 using _VL_Editors_.Editors;
 using BezierOps = _VL_Editors_.Editors.Bezier._Operations_;
-using Vector2Ops = _CoreLibBasics_._2D.Vector2._Operations_;
+using AdM = _VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30;
 
 namespace Tests;
 
@@ -143,20 +143,4 @@ public class BezierOperationsTests
     }
 
     static void AssertNear(Vector2 expected, Vector2 actual) => Assert.True(Vector2.Distance(expected, actual) < 1e-3f, $"expected {expected}, got {actual}");
-
-    /// <summary>
-    /// The 2D vector operations the Bezier operations ask for, as the editors' adaptive struct gives
-    /// them (that struct comes into the build with the editor nodes).
-    /// </summary>
-    struct AdM : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Vector2>, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<Vector2>,
-        _CoreLibBasics_.Math.IAdaptiveOperatorMinus<Vector2>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<Vector2>,
-        _CoreLibBasics_.Math.IAdaptiveLength<Vector2>, _CoreLibBasics_.Math.IAdaptiveLerp<Vector2>
-    {
-        public void CreateDefault(out Vector2 Output_Out) => Output_Out = Vector2Ops.CreateDefault();
-        public void OperatorPlus(Vector2 Input_In, Vector2 Input_2_In, out Vector2 Output_Out) => Vector2Ops.OperatorPlus(Input_In, Input_2_In, out Output_Out);
-        public void OperatorMinus(Vector2 Input_In, Vector2 Input_2_In, out Vector2 Output_Out) => Vector2Ops.OperatorMinus(Input_In, Input_2_In, out Output_Out);
-        public void OperatorMultiply_Scale(Vector2 Input_In, float Scalar_In, out Vector2 Output_Out) => Vector2Ops.OperatorMultiply_Scale(Input_In, Scalar_In, out Output_Out);
-        public void Length(Vector2 Input_In, out float Result_Out) => Vector2Ops.Length(Input_In, out Result_Out);
-        public void Lerp(Vector2 Input_In, Vector2 Input_2_In, float Scalar_In, out Vector2 Output_Out) => Vector2Ops.Lerp(Input_In, Input_2_In, Scalar_In, out Output_Out);
-    }
 }
