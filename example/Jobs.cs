@@ -31,6 +31,8 @@ public static class Jobs
         ["orbit"] = (c, o) => new OrbitCameraJob(c, o),
         ["softimage"] = (c, o) => new SoftimageCameraJob(c, o),
         ["wasd"] = (c, o) => new WasdCameraJob(c, o),
+        ["bezier2d"] = (c, o) => new Bezier2dJob(c, o),
+        ["bezier3d"] = (c, o) => new Bezier3dJob(c, o),
     };
 }
 
