@@ -36,6 +36,8 @@ public static class Jobs
         ["rw"] = (c, o) => new ReaderWriterJob(c, o),
         ["rwbezier"] = (c, o) => new BezierReaderWriterJob(c, o),
         ["point2d"] = (c, o) => new PointEditor2dJob(c, o),
+        ["bezier2d"] = (c, o) => new Bezier2dJob(c, o),
+        ["bezier3d"] = (c, o) => new Bezier3dJob(c, o),
     };
 }
 
