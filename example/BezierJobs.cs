@@ -111,8 +111,4 @@ static partial class Print
 
     static string Point<T>(EditablePoint_R<T> point, Func<T, string> vector) =>
         vector(point.Position) + (point.Locked ? "-" : "") + (point.Selected ? "*" : "") + (point.Hovered || point.KeyHovered ? "~" : "");
-
-    /// <summary>The spline's knots: point, handles and mode.</summary>
-    public static string Spline<T>(BezierSpline_R<T> spline, Func<T, string> vector) =>
-        "[" + string.Join("; ", spline.Knots.Select(k => $"{vector(k.Point)} {vector(k.Control1)} {vector(k.Control2)} m{k.Mode}")) + "]";
 }

@@ -27,7 +27,7 @@ public class BezierEditorJobTests
         var lines = Run("bezier2d", "0 0 - 0 -", "0 0 - 0 - knotsToAdd=-0.5,0;0.5,0 addKnots=true", "0.1 0.1 - 0 I", "0.1 0 L 0 -", "0.1 0 - 0 Up");
         Assert.StartsWith("knots=[#0 m2 P(-0.5,0) c1(-0.833,0) c2(-0.3,0); #2 m2 P(0.1,0) c1(-0.1,0) c2(0.233,0); #1 m2 P(0.5,0) c1(0.367,0) c2(0.833,0)] onCurve=(0.1,0)", lines[2]);
         Assert.Equal("#2 m2 P(0.1,0.1)* c1(-0.1,0.1) c2(0.233,0.1)", Knot(lines[4], "#2"));
-        Assert.Contains("spline=[(-0.5,0) (-0.833,0) (-0.3,0) m2; (0.1,0.1) (-0.1,0.1) (0.233,0.1) m2; (0.5,0) (0.367,0) (0.833,0) m2]", lines[4]);
+        Assert.Contains("spline=[(-0.5,0)<(-0.833,0)|(-0.3,0)>m2 (0.1,0.1)<(-0.1,0.1)|(0.233,0.1)>m2 (0.5,0)<(0.367,0)|(0.833,0)>m2]", lines[4]);
     }
 
     [Fact]
@@ -37,7 +37,7 @@ public class BezierEditorJobTests
         Assert.Equal("#2 m2 P(0,0,0) c1(-0.167,0,0) c2(0.167,0,0)", Knot(lines[3], "#2").Replace("~", ""));
         Assert.Contains("#0 m2 P(-0.5,0,0) c1(-0.833,0,0) c2(-0.333,0,0); #2", lines[3]);
         Assert.Equal("#2 m2 P(0,0.1,0)* c1(-0.167,0.1,0) c2(0.167,0.1,0)", Knot(lines[5], "#2"));
-        Assert.Contains("(0,0.1,0) (-0.167,0.1,0) (0.167,0.1,0) m2", lines[5]);
+        Assert.Contains("(0,0.1,0)<(-0.167,0.1,0)|(0.167,0.1,0)>m2", lines[5]);
     }
 
     [Fact]
