@@ -15,10 +15,10 @@ using TogEdge = _CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr;
 namespace _VL_Cameras_.Editors._3D
 {
     /// <summary>
-    /// Turns mouse and keyboard into orbit camera controls: a drag with the right button (or with the
-    /// left button while Control is held) orbits, a drag with the middle button moves the interest
-    /// by the mouse movement times the pan speed, the wheel changes the distance, the wheel with
-    /// Control held changes the field of view, pressing R resets. The controls are combined onto the
+    /// Turns mouse and keyboard into orbit camera controls: a drag with the right button orbits, a
+    /// drag with the middle button moves the interest by the mouse movement times the pan speed, the
+    /// wheel changes the distance, the wheel with Control held changes the field of view, pressing R
+    /// resets. The left button is left to the editors. The controls are combined onto the
     /// incoming ones; Idle is true while no button, wheel, R or Control is in use. When disabled,
     /// nothing is added.
     /// </summary>
@@ -85,7 +85,7 @@ namespace _VL_Cameras_.Editors._3D
             var modifierKey = ModifierKey.Update(keys, ModifierKeyName, out var modifierHeld);
             // The reset goes out for one frame only.
             var resetEdge = ResetEdge.Update(resetHeld, out var resetPressed, out _);
-            bool orbiting = (buttonMask & 4) != 0 || (modifierHeld && (buttonMask & 1) != 0);
+            bool orbiting = (buttonMask & 4) != 0;
             bool panning = (buttonMask & 2) != 0;
             Vector2 orbit = orbiting ? movement * OrbitSpeed : Vector2.Zero;
             Vector2 interest = panning ? -movement * Pan_Speed_In : Vector2.Zero;
