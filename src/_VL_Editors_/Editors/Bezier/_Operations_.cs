@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using _CoreLibBasics_.Math;
 using _CoreLibBasics_.Primitive;
@@ -178,21 +179,13 @@ namespace _VL_Editors_.Editors.Bezier
         /// </summary>
         public static void MakeCornerKnot<T>(Spread<EditableBezierKnot_R<T>> Knots_In, out Spread<EditableBezierKnot_R<T>> Knots_Out)
         {
-            var knots = new List<EditableBezierKnot_R<T>>(Knots_In.Count);
-            foreach (var knot in Knots_In)
+            Knots_Out = ChangeSelectedKnots(Knots_In, (knot, i) =>
             {
-                knot.IsPointOrControlsSelected(out bool selected);
-                if (!selected)
-                {
-                    knots.Add(knot);
-                    continue;
-                }
                 bool handleSelected = knot.Control1.Selected || knot.Control2.Selected;
                 var hidden = knot.HideControls();
                 var point = handleSelected ? hidden.Point.Select() : hidden.Point;
-                knots.Add(hidden.SetPointAndControls(hidden.Control1.DeSelect(), point, hidden.Control2.DeSelect()).SetCornerMode());
-            }
-            Knots_Out = ToSpread(Knots_In, knots);
+                return hidden.SetPointAndControls(hidden.Control1.DeSelect(), point, hidden.Control2.DeSelect()).SetCornerMode();
+            });
         }
 
         /// <summary>
@@ -203,21 +196,11 @@ namespace _VL_Editors_.Editors.Bezier
         public static void MakeCornerWithHandlesKnot<T, AdM>(Spread<EditableBezierKnot_R<T>> Knots_In, out Spread<EditableBezierKnot_R<T>> Knots_Out)
             where AdM : struct, IAdaptiveOperatorPlus<T>, IAdaptiveOperatorMinus<T>, IAdaptiveOperatorMultiply_Scale<T>, IAdaptiveLength<T>
         {
-            var adm = default(AdM);
-            var knots = new List<EditableBezierKnot_R<T>>(Knots_In.Count);
-            for (int i = 0; i < Knots_In.Count; i++)
+            Knots_Out = ChangeSelectedKnots(Knots_In, (knot, i) =>
             {
-                var knot = Knots_In[i];
-                knot.IsPointOrControlsSelected(out bool selected);
-                if (!selected)
-                {
-                    knots.Add(knot);
-                    continue;
-                }
-                ShownHandles(adm, Knots_In, i, out var control1, out var control2);
-                knots.Add(knot.SetSmoothControls(control1, control2).SetCornerWithHandlesMode());
-            }
-            Knots_Out = ToSpread(Knots_In, knots);
+                ShownHandles(default(AdM), Knots_In, i, out var control1, out var control2);
+                return knot.SetSmoothControls(control1, control2).SetCornerWithHandlesMode();
+            });
         }
 
         /// <summary>
@@ -228,15 +211,7 @@ namespace _VL_Editors_.Editors.Bezier
         public static void MakeSmoothKnot<T, AdM>(Spread<EditableBezierKnot_R<T>> Knots_In, out Spread<EditableBezierKnot_R<T>> Knots_Out)
             where AdM : struct, IAdaptiveOperatorPlus<T>, IAdaptiveOperatorMinus<T>, IAdaptiveOperatorMultiply_Scale<T>, IAdaptiveLength<T>
         {
-            var adm = default(AdM);
-            var knots = new List<EditableBezierKnot_R<T>>(Knots_In.Count);
-            for (int i = 0; i < Knots_In.Count; i++)
-            {
-                var knot = Knots_In[i];
-                knot.IsPointOrControlsSelected(out bool selected);
-                knots.Add(selected ? Smoothed(adm, Knots_In, i) : knot);
-            }
-            Knots_Out = ToSpread(Knots_In, knots);
+            Knots_Out = ChangeSelectedKnots(Knots_In, (knot, i) => Smoothed(default(AdM), Knots_In, i));
         }
 
         /// <summary>
@@ -247,22 +222,26 @@ namespace _VL_Editors_.Editors.Bezier
             where AdM : struct, IAdaptiveOperatorPlus<T>, IAdaptiveOperatorMinus<T>, IAdaptiveOperatorMultiply_Scale<T>, IAdaptiveLength<T>
         {
             var adm = default(AdM);
+            Knots_Out = ChangeSelectedKnots(Knots_In, (knot, i) =>
+            {
+                var smoothed = Smoothed(adm, Knots_In, i);
+                var point = smoothed.Point.Position;
+                var half = Scale(adm, Minus(adm, smoothed.Control2.Position, smoothed.Control1.Position), 0.5f);
+                return smoothed.SetSmoothControls(Minus(adm, point, half), Plus(adm, point, half)).SetSmoothSymmetricMode();
+            });
+        }
+
+        /// <summary>The knots with the change applied to each knot whose point or a handle is selected (given the knot and its index).</summary>
+        static Spread<EditableBezierKnot_R<T>> ChangeSelectedKnots<T>(Spread<EditableBezierKnot_R<T>> Knots_In, Func<EditableBezierKnot_R<T>, int, EditableBezierKnot_R<T>> change)
+        {
             var knots = new List<EditableBezierKnot_R<T>>(Knots_In.Count);
             for (int i = 0; i < Knots_In.Count; i++)
             {
                 var knot = Knots_In[i];
                 knot.IsPointOrControlsSelected(out bool selected);
-                if (!selected)
-                {
-                    knots.Add(knot);
-                    continue;
-                }
-                var smoothed = Smoothed(adm, Knots_In, i);
-                var point = smoothed.Point.Position;
-                var half = Scale(adm, Minus(adm, smoothed.Control2.Position, smoothed.Control1.Position), 0.5f);
-                knots.Add(smoothed.SetSmoothControls(Minus(adm, point, half), Plus(adm, point, half)).SetSmoothSymmetricMode());
+                knots.Add(selected ? change(knot, i) : knot);
             }
-            Knots_Out = ToSpread(Knots_In, knots);
+            return ToSpread(Knots_In, knots);
         }
 
         /// <summary>
