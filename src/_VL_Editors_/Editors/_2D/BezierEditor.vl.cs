@@ -224,7 +224,7 @@ namespace _VL_Editors_.Editors._2D
             // updates, weight add/remove, adding or smoothing, Clear, moving points and Insert
             // Knot. A new edit source that is left out here will change the curve without being
             // undoable.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged012345__0, Insert_Knot_In, out bool __GetChanged0123456__0);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged012345__0, __NewBezierKnotsCounter__17 != __Next_Id___1, out bool __GetChanged0123456__0);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(__SnapKnots__, out bool __NOT__0__0);
             // With snapping off, the knots from AddRemoveBezierKnots are kept, which reflect
             // manipulator edits, adds, smoothing and Clear. With snapping on, the InsertKnot

@@ -248,7 +248,7 @@ namespace _VL_Editors_.Editors._2D {
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(controlsChanged, controlFlag3, out controlsChanged);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(controlsChanged, controlFlag4, out controlsChanged);
             bool clearForChange = Clear_In;
-            bool insertKnot = Insert_Knot_In;
+            bool insertKnot = nextIdAfterInsert != nextId;
             bool changed;
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(add, clearForChange, out changed);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(changed, pointFlag2, out changed);

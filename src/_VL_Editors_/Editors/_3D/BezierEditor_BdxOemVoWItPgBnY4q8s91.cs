@@ -239,12 +239,11 @@ namespace _VL_Editors_.Editors._3D
             global::_VL_Editors_.Editors.Bezier._Operations_.AddRemoveBezierKnots<Vector3, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(selectedKnots, addedKnots, addKnot, Add_and_Smooth_In, Clear_In, removeRequested, out editedKnots);
             
             bool recordUndo;
-            // Discrete edits push an undo step on the frame they happen. The OR uses the raw
-            // Insert Knot input, which defaults to true, so it is not limited to frames where a
-            // knot was really inserted.
+            // Discrete edits push an undo step on the frame they happen. An insert counts only on
+            // a frame where InsertKnot handed out a new id, that is, where a knot was inserted.
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(addRequested, Clear_In, out recordUndo);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(recordUndo, removeRequested, out recordUndo);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(recordUndo, Insert_Knot_In, out recordUndo);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(recordUndo, idAfterInsert != nextId, out recordUndo);
             // A drag is recorded as one undo step, pushed when the manipulator stops being busy,
             // rather than once per frame of movement.
             var togEdge = __p_AbIUAdO5SrlMVDdKyHeQxy.Update(busy, out _, out var interactionEnded);
