@@ -260,7 +260,7 @@ namespace _VL_Editors_.Editors._3D
                 // The running distance becomes the scale pick distance or stays at the translation
                 // distance, depending on the scale hit flag. The rotation stage compares against
                 // the result.
-                global::_CoreLibBasics_.Control._Operations_.Switch_Boolean<global::System.Single>(FindAxis_OnOutputHittedSomething_Out_VL_Editors__D_3D_GizmoDetector, FindAxis_OnOutputPickDistance_Out_VL_Editors__D_3D_GizmoDetector, Float32_1_VL_Editors__D_3D_GizmoDetector, out Switch_1_OnOutputResult_VL_Editors__D_3D_GizmoDetector);
+                global::_CoreLibBasics_.Control._Operations_.Switch_Boolean<global::System.Single>(FindAxis_OnOutputHittedSomething_Out_VL_Editors__D_3D_GizmoDetector, Float32_1_VL_Editors__D_3D_GizmoDetector, FindAxis_OnOutputPickDistance_Out_VL_Editors__D_3D_GizmoDetector, out Switch_1_OnOutputResult_VL_Editors__D_3D_GizmoDetector);
                 Scale_PickDistance_Out_VL_Editors__D_3D_GizmoDetector = Switch_1_OnOutputResult_VL_Editors__D_3D_GizmoDetector;
             }
             else
