@@ -21,6 +21,10 @@ public class GizmoJobTests
         // Off the arrow's line the drag stays on X.
         Assert.Matches(@"editing=True translate=\(-?[\d.]+,0,0\)", lines[3]);
         Assert.Contains("active=- editing=False translate=(0,0,0) scale=(0,0,0) rotate=(0,0,0) total=(0,0,0) visible=True idle=True", lines[4]);
+        // Where the Y arrow stands in front of the Y ring, the nearer arrow is the one hovered.
+        output = new StringWriter();
+        Program.Run("gizmo", new[] { Frame.Parse("0 0.25 - 0 -") }, output);
+        Assert.Contains("frame 1: hover=move(0,1,0)", output.ToString());
     }
 
     // GizmoControls -> Gizmo at the origin (size 1, pick size 0.125, two points, step 0.1) seen by a fixed camera.

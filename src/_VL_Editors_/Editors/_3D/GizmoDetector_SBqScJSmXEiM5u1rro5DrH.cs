@@ -187,7 +187,7 @@ namespace _VL_Editors_.Editors._3D
                 
                 __v__13 = (__v__47);
                 float __v__48;
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(__v__46, __v__44, __v__10, out __v__48);
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(__v__46, __v__10, __v__44, out __v__48);
                 __v__14 = (__v__48);
             }
             else
