@@ -245,7 +245,7 @@ namespace _VL_Editors_.Editors._3D
 			Edit_in_ViewSpace_Out = centerActive;
 			Handler_Active_Out = handlerActive;
 			DragPlane_Point_Out = dragPlanePoint;
-			Active_Axis_Out = translateAxis;
+			Active_Axis_Out = selectedAxis;
 
 			var result = this;
 			// In an immutable context this instance is never changed. A new copy is returned only
