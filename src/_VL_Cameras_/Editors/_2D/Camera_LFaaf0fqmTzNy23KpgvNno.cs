@@ -55,8 +55,8 @@ namespace _VL_Cameras_.Editors._2D
                         Stride.Core.Mathematics.Vector2 pan;
                         float zoom;
                         Stride.Core.Mathematics.Vector2 zoomCenter;
-                        bool resetRequested, enabled;
-                        Camera_Controls_In.Split(out pan, out zoom, out zoomCenter, out resetRequested, out enabled);
+                        bool resetRequested, idle;
+                        Camera_Controls_In.Split(out pan, out zoom, out zoomCenter, out resetRequested, out idle);
                         bool reset;
                         _CoreLibBasics_.Primitive.Boolean._Operations_.OR(resetRequested, Reset_In, out reset);
                         bool flip;
@@ -67,17 +67,17 @@ namespace _VL_Cameras_.Editors._2D
                         _CoreLibBasics_.Control.Toggle_NRtjXBFlZv8LkW1dAEOgnz toggle = __p_IByC01h1YlrN7WsJsYqvVp;
                         // Flipping turns the toggle on, which selects the initial matrix. A second
                         // flip before the toggle is reset turns it off again, so two resets in a
-                        // row without a disable toggle it back.
+                        // row without a gesture between them toggle it back.
                         if (flip)
                         {
                                 toggle = __p_IByC01h1YlrN7WsJsYqvVp.Flip();
                         }
                         _CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr togEdge;
-                        bool enabledRising, enabledFalling;
-                        togEdge = __p_Tvqyf2zdZbXPDdiuviNIm3.Update(enabled, out enabledRising, out enabledFalling);
-                        // When the controls go from enabled to disabled, the toggle is cleared.
+                        bool idleRising, idleFalling;
+                        togEdge = __p_Tvqyf2zdZbXPDdiuviNIm3.Update(idle, out idleRising, out idleFalling);
+                        // When the controls go from idle to in use, the toggle is cleared.
                         // From then on the interactive matrix is used instead of the initial one.
-                        if (enabledFalling)
+                        if (idleFalling)
                         {
                                 toggle = toggle.Reset();
                         }
@@ -148,7 +148,7 @@ namespace _VL_Cameras_.Editors._2D
                         // The state reports scaleX, the scale decomposed from the previous frame's
                         // matrix, not the scale of newTransformation. It lags one frame behind the
                         // output matrix.
-                        CameraState2d_Out = cameraState.Join(newTransformation, inverseTransformation, scaleX, enabled, Renderer_Hovered_In);
+                        CameraState2d_Out = cameraState.Join(newTransformation, inverseTransformation, scaleX, idle, Renderer_Hovered_In);
                         Camera_LFaaf0fqmTzNy23KpgvNno result = this;
                         if (base.__GetContext__().IsImmutable)
                         {

@@ -153,13 +153,13 @@ public sealed class WASDCamera_P : PatchedObject<WASDCamera_P>, IDisposable
         bool initialize = Initialize;
         Vector3 initialInterest = Initial_Interest_In;
 
-        CameraControls3d_In.Split(out var deltaYaw, out var deltaPitch, out var deltaFov, out var delta3d, out var deltaDistance, out var isMoving, out var isMovingEdge);
+        CameraControls3d_In.Split(out var deltaYaw, out var deltaPitch, out var deltaFov, out var delta3d, out var deltaDistance, out var controlsReset, out var idle);
 
         var resetbool = Reset_In;
-        // A reset request comes from the Initialize field, from isMoving, or from the Reset pin.
+        // A reset request comes from the Initialize field, the controls' Reset or the Reset pin.
         // Any of them sets the flip-flop, and the flip-flop stays set until a falling edge of
-        // isMovingEdge clears it.
-        BooleanOps.OR(initialize, isMoving, out var reset);
+        // idle clears it.
+        BooleanOps.OR(initialize, controlsReset, out var reset);
         BooleanOps.OR(reset, resetbool, out reset);
         var flipFlop = __p_FrgyT7ssHrDOmdH39w1XC6;
         if (reset)
@@ -167,7 +167,7 @@ public sealed class WASDCamera_P : PatchedObject<WASDCamera_P>, IDisposable
             flipFlop = flipFlop.Set();
         }
         var togEdge = __p_PqOuDaerJZTO7RpjkErUvz;
-        togEdge = togEdge.Update(isMovingEdge, out var upEdge, out var downEdge);
+        togEdge = togEdge.Update(idle, out var upEdge, out var downEdge);
         // The reset is cleared only on a falling edge. While inResetState holds, every Switch
         // below picks the Initial_* pin values over the stored state, and the per-frame deltas are
         // added on top of those.
@@ -237,7 +237,7 @@ public sealed class WASDCamera_P : PatchedObject<WASDCamera_P>, IDisposable
         var newCameraState = __p_KBTJQorO8S4NoBQ5xXDtzU;
         // The state carries `moved`, the unscaled interest, so consumers see the same interest
         // that is persisted.
-        newCameraState = newCameraState.Join(viewProjectionMatrix, viewMatrix2, projectionMatrix, invMatrix2, cameraPos, moved, initAddFov, newCameraDistance, false, CameraStateIndex, rendererHovered, isMovingEdge);
+        newCameraState = newCameraState.Join(viewProjectionMatrix, viewMatrix2, projectionMatrix, invMatrix2, cameraPos, moved, initAddFov, newCameraDistance, false, CameraStateIndex, rendererHovered, idle);
         CameraState3d_Out = newCameraState;
         // Initialize is overwritten with InitializeAfterUpdate, false by default. An
         // InitializeOnCreate reset therefore asks for a reset only on the first Update.
