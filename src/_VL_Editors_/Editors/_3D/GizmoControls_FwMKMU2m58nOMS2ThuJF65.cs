@@ -155,7 +155,7 @@ namespace _VL_Editors_.Editors._3D
             var __local___p_Iibogj8YyDkM2vgSJaggsZ = this.__p_Iibogj8YyDkM2vgSJaggsZ;
             // The mouse state is updated every frame regardless of Enable, so its internal
             // tracking stays current.
-            var __local_return_1 = __local___p_Iibogj8YyDkM2vgSJaggsZ.Update((global::VL.Lib.IO.IMouse)Mouse_In, out var MousePosition_Left, out var MousePosition_Middle, out var MousePosition_Right, out var IsButtonLeftDown, out var IsButtonMiddleDown, out var IsButtonRightDown, out var MouseWheelDelta, out var MouseWheelTicks, out var MousePosition, out var mouseState);
+            var __local_return_1 = __local___p_Iibogj8YyDkM2vgSJaggsZ.Update((global::VL.Lib.IO.IMouse)Mouse_In, out var movementDelta, out var mousePosition, out var wheelMovement, out var IsButtonLeftDown, out var wasPressed, out var wasReleased, out var dragStart, out var buttonMask, out var dragOffset, out var entityUnderPointer);
             var __local___p_FmDhCqW2dFsNv9WzvKxmHe = __p_FmDhCqW2dFsNv9WzvKxmHe;
             // keysDown is the set shared by all the KeyMatch nodes below. Every key is tested
             // against the same snapshot, so the combinations within one frame are consistent.
@@ -257,7 +257,7 @@ namespace _VL_Editors_.Editors._3D
                 // The Join builds the new state from the mouse, the nudge vector and the mode
                 // flags. Because the nudge is recomputed each frame, an enabled frame with no
                 // press produces a zero vector, not the previous nudge.
-                __local_Join_w6zVXkGc = __local_Controls.Join((global::Stride.Core.Mathematics.Vector2)MousePosition_Middle, (global::Stride.Core.Mathematics.Vector3)__local_Vector3_z4nhT9Mk, (global::System.Boolean)IsButtonLeftDown, (global::System.Boolean)keyMatch7, (global::System.Boolean)pressed8, (global::System.Boolean)keyMatch7, (global::System.Boolean)__local_Boolean_Flip, (global::System.Boolean)__local_Boolean_FeVJR9jQ, (global::System.Boolean)__local_Boolean_sB76rAOb);
+                __local_Join_w6zVXkGc = __local_Controls.Join((global::Stride.Core.Mathematics.Vector2)mousePosition, (global::Stride.Core.Mathematics.Vector3)__local_Vector3_z4nhT9Mk, (global::System.Boolean)IsButtonLeftDown, (global::System.Boolean)keyMatch7, (global::System.Boolean)pressed8, (global::System.Boolean)keyMatch7, (global::System.Boolean)__local_Boolean_Flip, (global::System.Boolean)__local_Boolean_FeVJR9jQ, (global::System.Boolean)__local_Boolean_sB76rAOb);
             }
             Gizmo_Controls_Out = __local_Join_w6zVXkGc;
             var __local_this2 = this;
