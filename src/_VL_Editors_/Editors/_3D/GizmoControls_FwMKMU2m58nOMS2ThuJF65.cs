@@ -155,96 +155,96 @@ namespace _VL_Editors_.Editors._3D
             var __local___p_Iibogj8YyDkM2vgSJaggsZ = this.__p_Iibogj8YyDkM2vgSJaggsZ;
             // The mouse state is updated every frame regardless of Enable, so its internal
             // tracking stays current.
-            var __local_return_1 = __local___p_Iibogj8YyDkM2vgSJaggsZ.Update((global::VL.Lib.IO.IMouse)Mouse_In, out var movementDelta, out var mousePosition, out var wheelMovement, out var IsButtonLeftDown, out var wasPressed, out var wasReleased, out var dragStart, out var buttonMask, out var dragOffset, out var entityUnderPointer);
+            var __local_return_1 = __local___p_Iibogj8YyDkM2vgSJaggsZ.Update(Mouse_In, out var movementDelta, out var mousePosition, out var wheelMovement, out var IsButtonLeftDown, out var wasPressed, out var wasReleased, out var dragStart, out var buttonMask, out var dragOffset, out var entityUnderPointer);
             var __local___p_FmDhCqW2dFsNv9WzvKxmHe = __p_FmDhCqW2dFsNv9WzvKxmHe;
             // keysDown is the set shared by all the KeyMatch nodes below. Every key is tested
             // against the same snapshot, so the combinations within one frame are consistent.
-            var __local_return_2 = __local___p_FmDhCqW2dFsNv9WzvKxmHe.Update((global::VL.Lib.IO.IKeyboard)Keyboard_In, out var keysDown);
+            var __local_return_2 = __local___p_FmDhCqW2dFsNv9WzvKxmHe.Update(Keyboard_In, out var keysDown);
             var __local___p_CwsQ1o8k0O5NemqWxQWIXB = __p_CwsQ1o8k0O5NemqWxQWIXB;
-            var __local_return_3 = __local___p_CwsQ1o8k0O5NemqWxQWIXB.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_F3SqyWDC3StL8zL7VrnDGq, out var keyMatch);
+            var __local_return_3 = __local___p_CwsQ1o8k0O5NemqWxQWIXB.Update(keysDown, __local___slot_F3SqyWDC3StL8zL7VrnDGq, out var keyMatch);
             var __local___p_Eag0kYY6Y2qMSYUu4lSp6f = __p_Eag0kYY6Y2qMSYUu4lSp6f;
-            var __local_return_4 = __local___p_Eag0kYY6Y2qMSYUu4lSp6f.Update((global::System.Boolean)keyMatch, out var pressed, out var released);
+            var __local_return_4 = __local___p_Eag0kYY6Y2qMSYUu4lSp6f.Update(keyMatch, out var pressed, out var released);
             // X component of the nudge: a Left press this frame gives 1 × -1 = -1, and no press
             // gives 0 × -1 = 0. Only the press edge from the TogEdge counts, so holding the key
             // gives one step, not one step per frame.
-            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(global::System.Convert.ToSingle((global::System.Boolean)pressed), (global::System.Single)__local___slot_MEI14jl7889PI4AyOpTHrf, out var __local_OperatorMultiply);
+            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(global::System.Convert.ToSingle(pressed), __local___slot_MEI14jl7889PI4AyOpTHrf, out var __local_OperatorMultiply);
             var __local_Float32_xqNrbqYM = __local_OperatorMultiply;
             var __local___p_RmX6dXq302bLnL9gLWDwy1 = __p_RmX6dXq302bLnL9gLWDwy1;
-            var __local_return_6 = __local___p_RmX6dXq302bLnL9gLWDwy1.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_M6IvbjpiNjyOrpNvLqSL8K, out var keyMatch2);
+            var __local_return_6 = __local___p_RmX6dXq302bLnL9gLWDwy1.Update(keysDown, __local___slot_M6IvbjpiNjyOrpNvLqSL8K, out var keyMatch2);
             var __local___p_VZNUvULbYLsQbLQDbBAvRd = __p_VZNUvULbYLsQbLQDbBAvRd;
-            var __local_return_7 = __local___p_VZNUvULbYLsQbLQDbBAvRd.Update((global::System.Boolean)keyMatch2, out var pressed2, out var released2);
-            var __local_pressed2_td8nvNVd = global::System.Convert.ToSingle((global::System.Boolean)pressed2);
+            var __local_return_7 = __local___p_VZNUvULbYLsQbLQDbBAvRd.Update(keyMatch2, out var pressed2, out var released2);
+            var __local_pressed2_td8nvNVd = global::System.Convert.ToSingle(pressed2);
             // Adds the Right press. If Left and Right are both pressed in the same frame, the
             // result is -1 + 1 = 0, so they cancel instead of moving. If only Right is pressed,
             // the result is 0 + 1 = 1. The range is always -1, 0 or 1.
-            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus((global::System.Single)__local_Float32_xqNrbqYM, (global::System.Single)__local_pressed2_td8nvNVd, out var __local_OperatorPlus);
+            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(__local_Float32_xqNrbqYM, __local_pressed2_td8nvNVd, out var __local_OperatorPlus);
             var __local_Float32_nQGCQUlF = __local_OperatorPlus;
             var __local___p_UCYVS6PuVXbPXjRHV1qWVw = __p_UCYVS6PuVXbPXjRHV1qWVw;
-            var __local_return_9 = __local___p_UCYVS6PuVXbPXjRHV1qWVw.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_NpSXUqlTpXXL5Uw33Ly6Bf, out var keyMatch3);
+            var __local_return_9 = __local___p_UCYVS6PuVXbPXjRHV1qWVw.Update(keysDown, __local___slot_NpSXUqlTpXXL5Uw33Ly6Bf, out var keyMatch3);
             var __local___p_LroDatgevllNKDVS6W3sHa = __p_LroDatgevllNKDVS6W3sHa;
-            var __local_return_10 = __local___p_LroDatgevllNKDVS6W3sHa.Update((global::System.Boolean)keyMatch3, out var pressed3, out var released3);
+            var __local_return_10 = __local___p_LroDatgevllNKDVS6W3sHa.Update(keyMatch3, out var pressed3, out var released3);
             // Y component starts from the Down press scaled by the shared -1 factor. Down gives -1
             // and Up, added below, gives +1.
-            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(global::System.Convert.ToSingle((global::System.Boolean)pressed3), (global::System.Single)__local___slot_MEI14jl7889PI4AyOpTHrf, out var __local_OperatorMultiply_1);
+            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(global::System.Convert.ToSingle(pressed3), __local___slot_MEI14jl7889PI4AyOpTHrf, out var __local_OperatorMultiply_1);
             var __local_Float32_UMKOI6Ek = __local_OperatorMultiply_1;
             var __local___p_Syv3rN4JtHENFBMyUo2QJ3 = __p_Syv3rN4JtHENFBMyUo2QJ3;
-            var __local_return_12 = __local___p_Syv3rN4JtHENFBMyUo2QJ3.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_A7JpJ8gkdPSNSUMvonj82G, out var keyMatch4);
+            var __local_return_12 = __local___p_Syv3rN4JtHENFBMyUo2QJ3.Update(keysDown, __local___slot_A7JpJ8gkdPSNSUMvonj82G, out var keyMatch4);
             var __local___p_OWjoALxKOoFQZrrGxy2Fxb = __p_OWjoALxKOoFQZrrGxy2Fxb;
-            var __local_return_13 = __local___p_OWjoALxKOoFQZrrGxy2Fxb.Update((global::System.Boolean)keyMatch4, out var pressed4, out var released4);
-            var __local_pressed4_1lHv16bc = global::System.Convert.ToSingle((global::System.Boolean)pressed4);
+            var __local_return_13 = __local___p_OWjoALxKOoFQZrrGxy2Fxb.Update(keyMatch4, out var pressed4, out var released4);
+            var __local_pressed4_1lHv16bc = global::System.Convert.ToSingle(pressed4);
             // Y sum: Down only gives -1, Up only gives 1, and both in one frame gives 0.
-            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus((global::System.Single)__local_Float32_UMKOI6Ek, (global::System.Single)__local_pressed4_1lHv16bc, out var __local_OperatorPlus_1);
+            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(__local_Float32_UMKOI6Ek, __local_pressed4_1lHv16bc, out var __local_OperatorPlus_1);
             var __local_Float32_qzZCjEoZ = __local_OperatorPlus_1;
             var __local___p_KXAvGhfty2JMox9LdRcsBA = __p_KXAvGhfty2JMox9LdRcsBA;
-            var __local_return_15 = __local___p_KXAvGhfty2JMox9LdRcsBA.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_Q5PDgPFzSXcMSgQfcI5EFV, out var keyMatch5);
+            var __local_return_15 = __local___p_KXAvGhfty2JMox9LdRcsBA.Update(keysDown, __local___slot_Q5PDgPFzSXcMSgQfcI5EFV, out var keyMatch5);
             var __local___p_LLjau5m0qObMO7wKbXXdhi = __p_LLjau5m0qObMO7wKbXXdhi;
-            var __local_return_16 = __local___p_LLjau5m0qObMO7wKbXXdhi.Update((global::System.Boolean)keyMatch5, out var pressed5, out var released5);
+            var __local_return_16 = __local___p_LLjau5m0qObMO7wKbXXdhi.Update(keyMatch5, out var pressed5, out var released5);
             // Z component uses the page keys. PageDown is scaled by -1 here and PageUp is added
             // below, so the range is again -1, 0 or 1.
-            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(global::System.Convert.ToSingle((global::System.Boolean)pressed5), (global::System.Single)__local___slot_MEI14jl7889PI4AyOpTHrf, out var __local_OperatorMultiply_2);
+            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(global::System.Convert.ToSingle(pressed5), __local___slot_MEI14jl7889PI4AyOpTHrf, out var __local_OperatorMultiply_2);
             var __local_Float32_cSjFgF7l = __local_OperatorMultiply_2;
             var __local___p_IogDBujldPiP6MOUytcd1v = __p_IogDBujldPiP6MOUytcd1v;
-            var __local_return_18 = __local___p_IogDBujldPiP6MOUytcd1v.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_BDjhtpoAcf0OfK1pGkU3wS, out var keyMatch6);
+            var __local_return_18 = __local___p_IogDBujldPiP6MOUytcd1v.Update(keysDown, __local___slot_BDjhtpoAcf0OfK1pGkU3wS, out var keyMatch6);
             var __local___p_IOksqk0QatyOiGfvzFV1CP = __p_IOksqk0QatyOiGfvzFV1CP;
-            var __local_return_19 = __local___p_IOksqk0QatyOiGfvzFV1CP.Update((global::System.Boolean)keyMatch6, out var pressed6, out var released6);
-            var __local_pressed6_UpmHTg7v = global::System.Convert.ToSingle((global::System.Boolean)pressed6);
-            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus((global::System.Single)__local_Float32_cSjFgF7l, (global::System.Single)__local_pressed6_UpmHTg7v, out var __local_OperatorPlus_2);
+            var __local_return_19 = __local___p_IOksqk0QatyOiGfvzFV1CP.Update(keyMatch6, out var pressed6, out var released6);
+            var __local_pressed6_UpmHTg7v = global::System.Convert.ToSingle(pressed6);
+            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(__local_Float32_cSjFgF7l, __local_pressed6_UpmHTg7v, out var __local_OperatorPlus_2);
             var __local_Float32_B2uOfimZ = __local_OperatorPlus_2;
             // The nudge vector. For example, Right and PageUp pressed in the same frame give (1,
             // 0, 1), and a frame with no arrow or page press gives (0, 0, 0). Each axis is
             // independent, so diagonal steps occur when keys on different axes land in the same
             // frame.
-            global::_CoreLibBasics_._3D.Vector3._Operations_.Vector_Join((global::System.Single)__local_Float32_nQGCQUlF, (global::System.Single)__local_Float32_qzZCjEoZ, (global::System.Single)__local_Float32_B2uOfimZ, out var __local_Vector_Join);
+            global::_CoreLibBasics_._3D.Vector3._Operations_.Vector_Join(__local_Float32_nQGCQUlF, __local_Float32_qzZCjEoZ, __local_Float32_B2uOfimZ, out var __local_Vector_Join);
             var __local_Vector3_z4nhT9Mk = __local_Vector_Join;
             var __local___p_F9rSqye8DEBNBIqHDr1BJt = __p_F9rSqye8DEBNBIqHDr1BJt;
             // Shift is matched as a held level, not an edge. It feeds the Join twice as well as
             // both Control combinations.
-            var __local_return_22 = __local___p_F9rSqye8DEBNBIqHDr1BJt.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_KZvg7DzMd8VOycNLnyBFw4, out var keyMatch7);
+            var __local_return_22 = __local___p_F9rSqye8DEBNBIqHDr1BJt.Update(keysDown, __local___slot_KZvg7DzMd8VOycNLnyBFw4, out var keyMatch7);
             var __local___p_RqSXQTw9YPILpLnlIplntT = __p_RqSXQTw9YPILpLnlIplntT;
             // The G key is read as a press edge below. The output therefore fires for one frame
             // per press, not while G is held.
-            var __local_return_23 = __local___p_RqSXQTw9YPILpLnlIplntT.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_L37pnd5fr3VNXkeCK8q5ll, out var keyMatch8);
+            var __local_return_23 = __local___p_RqSXQTw9YPILpLnlIplntT.Update(keysDown, __local___slot_L37pnd5fr3VNXkeCK8q5ll, out var keyMatch8);
             var __local___p_SPmDGHNirbuMGjNeqq9M7k = __p_SPmDGHNirbuMGjNeqq9M7k;
-            var __local_return_24 = __local___p_SPmDGHNirbuMGjNeqq9M7k.Update((global::System.Boolean)keyMatch8, out var pressed8, out var released8);
+            var __local_return_24 = __local___p_SPmDGHNirbuMGjNeqq9M7k.Update(keyMatch8, out var pressed8, out var released8);
             var __local___p_Vget8jbr5QQMEzcOAKwy7g = __p_Vget8jbr5QQMEzcOAKwy7g;
-            var __local_return_25 = __local___p_Vget8jbr5QQMEzcOAKwy7g.Update((global::System.Collections.Immutable.ImmutableHashSet<global::VL.Lib.IO.Keys>)keysDown, (global::System.String)__local___slot_PEIvZsb7TchPQIRgzn2lO6, out var keyMatch9);
+            var __local_return_25 = __local___p_Vget8jbr5QQMEzcOAKwy7g.Update(keysDown, __local___slot_PEIvZsb7TchPQIRgzn2lO6, out var keyMatch9);
             // True only while both Shift and Control are held.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND((global::System.Boolean)keyMatch7, (global::System.Boolean)keyMatch9, out var __local_AND);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(keyMatch7, keyMatch9, out var __local_AND);
             var __local_Boolean_Flip = __local_AND;
             // True while Control is held without Shift. With the line above, the two flags never
             // both hold at once: Shift decides which one Control turns on.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT((global::System.Boolean)keyMatch7, out var __local_NOT);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND((global::System.Boolean)__local_NOT, (global::System.Boolean)keyMatch9, out var __local_AND_1);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(keyMatch7, out var __local_NOT);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(__local_NOT, keyMatch9, out var __local_AND_1);
             var __local_Boolean_FeVJR9jQ = __local_AND_1;
             // True in any frame where at least one of the six nudge keys had a press edge. It
             // stays false while keys are only held, so it matches the frames where the nudge
             // vector can be non-zero. Left and Right pressed together still set it, even though
             // their X sum is 0.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR((global::System.Boolean)pressed, (global::System.Boolean)pressed2, out var __local_OR);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR((global::System.Boolean)__local_OR, (global::System.Boolean)pressed4, out var __local_OR_1);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR((global::System.Boolean)__local_OR_1, (global::System.Boolean)pressed3, out var __local_OR_2);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR((global::System.Boolean)__local_OR_2, (global::System.Boolean)pressed6, out var __local_OR_3);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR((global::System.Boolean)__local_OR_3, (global::System.Boolean)pressed5, out var __local_OR_4);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(pressed, pressed2, out var __local_OR);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__local_OR, pressed4, out var __local_OR_1);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__local_OR_1, pressed3, out var __local_OR_2);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__local_OR_2, pressed6, out var __local_OR_3);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__local_OR_3, pressed5, out var __local_OR_4);
             var __local_Boolean_sB76rAOb = __local_OR_4;
             // Starts from last frame's state. When Enable is false this value is passed through
             // unchanged, so the output freezes at its last enabled value.
@@ -257,7 +257,7 @@ namespace _VL_Editors_.Editors._3D
                 // The Join builds the new state from the mouse, the nudge vector and the mode
                 // flags. Because the nudge is recomputed each frame, an enabled frame with no
                 // press produces a zero vector, not the previous nudge.
-                __local_Join_w6zVXkGc = __local_Controls.Join((global::Stride.Core.Mathematics.Vector2)mousePosition, (global::Stride.Core.Mathematics.Vector3)__local_Vector3_z4nhT9Mk, (global::System.Boolean)IsButtonLeftDown, (global::System.Boolean)keyMatch7, (global::System.Boolean)pressed8, (global::System.Boolean)keyMatch7, (global::System.Boolean)__local_Boolean_Flip, (global::System.Boolean)__local_Boolean_FeVJR9jQ, (global::System.Boolean)__local_Boolean_sB76rAOb);
+                __local_Join_w6zVXkGc = __local_Controls.Join(mousePosition, __local_Vector3_z4nhT9Mk, IsButtonLeftDown, keyMatch7, pressed8, keyMatch7, __local_Boolean_Flip, __local_Boolean_FeVJR9jQ, __local_Boolean_sB76rAOb);
             }
             Gizmo_Controls_Out = __local_Join_w6zVXkGc;
             var __local_this2 = this;
@@ -268,62 +268,62 @@ namespace _VL_Editors_.Editors._3D
                 // Every sub-state and the resulting Controls must match the stored ones to reuse
                 // this instance. A single differing field forces a new instance, so callers can
                 // detect change by reference.
-                var __local_return_34 = global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t)__local_return_1, (global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t)__local___p_Iibogj8YyDkM2vgSJaggsZ) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ)__local_return_2, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ)__local___p_FmDhCqW2dFsNv9WzvKxmHe) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_3, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_CwsQ1o8k0O5NemqWxQWIXB) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals((global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_4, (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_Eag0kYY6Y2qMSYUu4lSp6f) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_6, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_RmX6dXq302bLnL9gLWDwy1) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals((global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_7, (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_VZNUvULbYLsQbLQDbBAvRd) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_9, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_UCYVS6PuVXbPXjRHV1qWVw) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals((global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_10, (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_LroDatgevllNKDVS6W3sHa) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_12, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_Syv3rN4JtHENFBMyUo2QJ3) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals((global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_13, (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_OWjoALxKOoFQZrrGxy2Fxb) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_15, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_KXAvGhfty2JMox9LdRcsBA) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals((global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_16, (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_LLjau5m0qObMO7wKbXXdhi) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_18, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_IogDBujldPiP6MOUytcd1v) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals((global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_19, (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_IOksqk0QatyOiGfvzFV1CP) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_22, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_F9rSqye8DEBNBIqHDr1BJt) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_23, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_RqSXQTw9YPILpLnlIplntT) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals((global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_24, (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_SPmDGHNirbuMGjNeqq9M7k) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals((global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_25, (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_Vget8jbr5QQMEzcOAKwy7g) && global::System.Collections.Generic.EqualityComparer<global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>>.Default.Equals((global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>)__local_Join_w6zVXkGc, (global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>)this.Controls);
+                var __local_return_34 = global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t>.Default.Equals(__local_return_1, __local___p_Iibogj8YyDkM2vgSJaggsZ) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ>.Default.Equals(__local_return_2, __local___p_FmDhCqW2dFsNv9WzvKxmHe) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_3, __local___p_CwsQ1o8k0O5NemqWxQWIXB) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals(__local_return_4, __local___p_Eag0kYY6Y2qMSYUu4lSp6f) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_6, __local___p_RmX6dXq302bLnL9gLWDwy1) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals(__local_return_7, __local___p_VZNUvULbYLsQbLQDbBAvRd) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_9, __local___p_UCYVS6PuVXbPXjRHV1qWVw) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals(__local_return_10, __local___p_LroDatgevllNKDVS6W3sHa) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_12, __local___p_Syv3rN4JtHENFBMyUo2QJ3) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals(__local_return_13, __local___p_OWjoALxKOoFQZrrGxy2Fxb) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_15, __local___p_KXAvGhfty2JMox9LdRcsBA) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals(__local_return_16, __local___p_LLjau5m0qObMO7wKbXXdhi) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_18, __local___p_IogDBujldPiP6MOUytcd1v) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals(__local_return_19, __local___p_IOksqk0QatyOiGfvzFV1CP) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_22, __local___p_F9rSqye8DEBNBIqHDr1BJt) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_23, __local___p_RqSXQTw9YPILpLnlIplntT) && global::System.Collections.Generic.EqualityComparer<global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr>.Default.Equals(__local_return_24, __local___p_SPmDGHNirbuMGjNeqq9M7k) && global::System.Collections.Generic.EqualityComparer<global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv>.Default.Equals(__local_return_25, __local___p_Vget8jbr5QQMEzcOAKwy7g) && global::System.Collections.Generic.EqualityComparer<global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>>.Default.Equals(__local_Join_w6zVXkGc, this.Controls);
                 if (__local_return_34)
                 {
-                    return (global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65)__local_this2;
+                    return __local_this2;
                 }
                 else
                 {
                     // The copy constructor first takes over all fields from this instance. The
                     // assignments that follow then overwrite them with this frame's results.
-                    var __local_new_instance = new GizmoControls_FwMKMU2m58nOMS2ThuJF65((global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65)__local_this2);
-                    __local_new_instance.__p_Iibogj8YyDkM2vgSJaggsZ = (global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t)__local_return_1;
-                    __local_new_instance.__p_FmDhCqW2dFsNv9WzvKxmHe = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ)__local_return_2;
-                    __local_new_instance.__p_CwsQ1o8k0O5NemqWxQWIXB = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_3;
-                    __local_new_instance.__p_Eag0kYY6Y2qMSYUu4lSp6f = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_4;
-                    __local_new_instance.__p_RmX6dXq302bLnL9gLWDwy1 = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_6;
-                    __local_new_instance.__p_VZNUvULbYLsQbLQDbBAvRd = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_7;
-                    __local_new_instance.__p_UCYVS6PuVXbPXjRHV1qWVw = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_9;
-                    __local_new_instance.__p_LroDatgevllNKDVS6W3sHa = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_10;
-                    __local_new_instance.__p_Syv3rN4JtHENFBMyUo2QJ3 = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_12;
-                    __local_new_instance.__p_OWjoALxKOoFQZrrGxy2Fxb = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_13;
-                    __local_new_instance.__p_KXAvGhfty2JMox9LdRcsBA = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_15;
-                    __local_new_instance.__p_LLjau5m0qObMO7wKbXXdhi = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_16;
-                    __local_new_instance.__p_IogDBujldPiP6MOUytcd1v = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_18;
-                    __local_new_instance.__p_IOksqk0QatyOiGfvzFV1CP = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_19;
-                    __local_new_instance.__p_F9rSqye8DEBNBIqHDr1BJt = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_22;
-                    __local_new_instance.__p_RqSXQTw9YPILpLnlIplntT = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_23;
-                    __local_new_instance.__p_SPmDGHNirbuMGjNeqq9M7k = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_24;
-                    __local_new_instance.__p_Vget8jbr5QQMEzcOAKwy7g = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_25;
-                    __local_new_instance.Controls = (global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>)__local_Join_w6zVXkGc;
-                    return (global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65)__local_new_instance;
+                    var __local_new_instance = new GizmoControls_FwMKMU2m58nOMS2ThuJF65(__local_this2);
+                    __local_new_instance.__p_Iibogj8YyDkM2vgSJaggsZ = __local_return_1;
+                    __local_new_instance.__p_FmDhCqW2dFsNv9WzvKxmHe = __local_return_2;
+                    __local_new_instance.__p_CwsQ1o8k0O5NemqWxQWIXB = __local_return_3;
+                    __local_new_instance.__p_Eag0kYY6Y2qMSYUu4lSp6f = __local_return_4;
+                    __local_new_instance.__p_RmX6dXq302bLnL9gLWDwy1 = __local_return_6;
+                    __local_new_instance.__p_VZNUvULbYLsQbLQDbBAvRd = __local_return_7;
+                    __local_new_instance.__p_UCYVS6PuVXbPXjRHV1qWVw = __local_return_9;
+                    __local_new_instance.__p_LroDatgevllNKDVS6W3sHa = __local_return_10;
+                    __local_new_instance.__p_Syv3rN4JtHENFBMyUo2QJ3 = __local_return_12;
+                    __local_new_instance.__p_OWjoALxKOoFQZrrGxy2Fxb = __local_return_13;
+                    __local_new_instance.__p_KXAvGhfty2JMox9LdRcsBA = __local_return_15;
+                    __local_new_instance.__p_LLjau5m0qObMO7wKbXXdhi = __local_return_16;
+                    __local_new_instance.__p_IogDBujldPiP6MOUytcd1v = __local_return_18;
+                    __local_new_instance.__p_IOksqk0QatyOiGfvzFV1CP = __local_return_19;
+                    __local_new_instance.__p_F9rSqye8DEBNBIqHDr1BJt = __local_return_22;
+                    __local_new_instance.__p_RqSXQTw9YPILpLnlIplntT = __local_return_23;
+                    __local_new_instance.__p_SPmDGHNirbuMGjNeqq9M7k = __local_return_24;
+                    __local_new_instance.__p_Vget8jbr5QQMEzcOAKwy7g = __local_return_25;
+                    __local_new_instance.Controls = __local_Join_w6zVXkGc;
+                    return __local_new_instance;
                 }
             }
             else
             {
                 // In a mutable context the fields are updated in place. This happens only after
                 // all reads above are done, so no step sees a half-updated state.
-                this.__p_Iibogj8YyDkM2vgSJaggsZ = (global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t)__local_return_1;
-                this.__p_FmDhCqW2dFsNv9WzvKxmHe = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ)__local_return_2;
-                this.__p_CwsQ1o8k0O5NemqWxQWIXB = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_3;
-                this.__p_Eag0kYY6Y2qMSYUu4lSp6f = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_4;
-                this.__p_RmX6dXq302bLnL9gLWDwy1 = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_6;
-                this.__p_VZNUvULbYLsQbLQDbBAvRd = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_7;
-                this.__p_UCYVS6PuVXbPXjRHV1qWVw = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_9;
-                this.__p_LroDatgevllNKDVS6W3sHa = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_10;
-                this.__p_Syv3rN4JtHENFBMyUo2QJ3 = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_12;
-                this.__p_OWjoALxKOoFQZrrGxy2Fxb = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_13;
-                this.__p_KXAvGhfty2JMox9LdRcsBA = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_15;
-                this.__p_LLjau5m0qObMO7wKbXXdhi = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_16;
-                this.__p_IogDBujldPiP6MOUytcd1v = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_18;
-                this.__p_IOksqk0QatyOiGfvzFV1CP = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_19;
-                this.__p_F9rSqye8DEBNBIqHDr1BJt = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_22;
-                this.__p_RqSXQTw9YPILpLnlIplntT = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_23;
-                this.__p_SPmDGHNirbuMGjNeqq9M7k = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local_return_24;
-                this.__p_Vget8jbr5QQMEzcOAKwy7g = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local_return_25;
-                this.Controls = (global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>)__local_Join_w6zVXkGc;
-                return (global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65)__local_this2;
+                this.__p_Iibogj8YyDkM2vgSJaggsZ = __local_return_1;
+                this.__p_FmDhCqW2dFsNv9WzvKxmHe = __local_return_2;
+                this.__p_CwsQ1o8k0O5NemqWxQWIXB = __local_return_3;
+                this.__p_Eag0kYY6Y2qMSYUu4lSp6f = __local_return_4;
+                this.__p_RmX6dXq302bLnL9gLWDwy1 = __local_return_6;
+                this.__p_VZNUvULbYLsQbLQDbBAvRd = __local_return_7;
+                this.__p_UCYVS6PuVXbPXjRHV1qWVw = __local_return_9;
+                this.__p_LroDatgevllNKDVS6W3sHa = __local_return_10;
+                this.__p_Syv3rN4JtHENFBMyUo2QJ3 = __local_return_12;
+                this.__p_OWjoALxKOoFQZrrGxy2Fxb = __local_return_13;
+                this.__p_KXAvGhfty2JMox9LdRcsBA = __local_return_15;
+                this.__p_LLjau5m0qObMO7wKbXXdhi = __local_return_16;
+                this.__p_IogDBujldPiP6MOUytcd1v = __local_return_18;
+                this.__p_IOksqk0QatyOiGfvzFV1CP = __local_return_19;
+                this.__p_F9rSqye8DEBNBIqHDr1BJt = __local_return_22;
+                this.__p_RqSXQTw9YPILpLnlIplntT = __local_return_23;
+                this.__p_SPmDGHNirbuMGjNeqq9M7k = __local_return_24;
+                this.__p_Vget8jbr5QQMEzcOAKwy7g = __local_return_25;
+                this.Controls = __local_Join_w6zVXkGc;
+                return __local_this2;
             }
         }
 
@@ -362,24 +362,24 @@ namespace _VL_Editors_.Editors._3D
             // Initial state before any Update. Until the first enabled frame, the output is this
             // default.
             Controls = global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool>.CreateDefault<global::_VL_Editors_.__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
-            __p_F9rSqye8DEBNBIqHDr1BJt = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_F9rSqye8DEBNBIqHDr1BJt;
-            __p_RqSXQTw9YPILpLnlIplntT = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_RqSXQTw9YPILpLnlIplntT;
-            __p_Iibogj8YyDkM2vgSJaggsZ = (global::_VL_Skia_.Graphics.Skia.IO.Mouse.MouseState_BNOhaxXysw1MZBzyJMI18t)__local___p_Iibogj8YyDkM2vgSJaggsZ;
-            __p_FmDhCqW2dFsNv9WzvKxmHe = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyboardState_FWRYiZyypwZPvLPUVDhSgJ)__local___p_FmDhCqW2dFsNv9WzvKxmHe;
-            __p_SPmDGHNirbuMGjNeqq9M7k = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_SPmDGHNirbuMGjNeqq9M7k;
-            __p_CwsQ1o8k0O5NemqWxQWIXB = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_CwsQ1o8k0O5NemqWxQWIXB;
-            __p_RmX6dXq302bLnL9gLWDwy1 = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_RmX6dXq302bLnL9gLWDwy1;
-            __p_Syv3rN4JtHENFBMyUo2QJ3 = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_Syv3rN4JtHENFBMyUo2QJ3;
-            __p_UCYVS6PuVXbPXjRHV1qWVw = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_UCYVS6PuVXbPXjRHV1qWVw;
-            __p_Eag0kYY6Y2qMSYUu4lSp6f = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_Eag0kYY6Y2qMSYUu4lSp6f;
-            __p_VZNUvULbYLsQbLQDbBAvRd = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_VZNUvULbYLsQbLQDbBAvRd;
-            __p_OWjoALxKOoFQZrrGxy2Fxb = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_OWjoALxKOoFQZrrGxy2Fxb;
-            __p_LroDatgevllNKDVS6W3sHa = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_LroDatgevllNKDVS6W3sHa;
-            __p_IogDBujldPiP6MOUytcd1v = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_IogDBujldPiP6MOUytcd1v;
-            __p_KXAvGhfty2JMox9LdRcsBA = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_KXAvGhfty2JMox9LdRcsBA;
-            __p_IOksqk0QatyOiGfvzFV1CP = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_IOksqk0QatyOiGfvzFV1CP;
-            __p_LLjau5m0qObMO7wKbXXdhi = (global::_CoreLibBasics_.Control.TogEdge_GJoUlOOEtqiM4g67HVecyr)__local___p_LLjau5m0qObMO7wKbXXdhi;
-            __p_Vget8jbr5QQMEzcOAKwy7g = (global::_VL_Skia_.Graphics.Skia.IO.Keyboard.KeyMatch_Pj2Pg6KELmnQZbr7B4gLzv)__local___p_Vget8jbr5QQMEzcOAKwy7g;
+            __p_F9rSqye8DEBNBIqHDr1BJt = __local___p_F9rSqye8DEBNBIqHDr1BJt;
+            __p_RqSXQTw9YPILpLnlIplntT = __local___p_RqSXQTw9YPILpLnlIplntT;
+            __p_Iibogj8YyDkM2vgSJaggsZ = __local___p_Iibogj8YyDkM2vgSJaggsZ;
+            __p_FmDhCqW2dFsNv9WzvKxmHe = __local___p_FmDhCqW2dFsNv9WzvKxmHe;
+            __p_SPmDGHNirbuMGjNeqq9M7k = __local___p_SPmDGHNirbuMGjNeqq9M7k;
+            __p_CwsQ1o8k0O5NemqWxQWIXB = __local___p_CwsQ1o8k0O5NemqWxQWIXB;
+            __p_RmX6dXq302bLnL9gLWDwy1 = __local___p_RmX6dXq302bLnL9gLWDwy1;
+            __p_Syv3rN4JtHENFBMyUo2QJ3 = __local___p_Syv3rN4JtHENFBMyUo2QJ3;
+            __p_UCYVS6PuVXbPXjRHV1qWVw = __local___p_UCYVS6PuVXbPXjRHV1qWVw;
+            __p_Eag0kYY6Y2qMSYUu4lSp6f = __local___p_Eag0kYY6Y2qMSYUu4lSp6f;
+            __p_VZNUvULbYLsQbLQDbBAvRd = __local___p_VZNUvULbYLsQbLQDbBAvRd;
+            __p_OWjoALxKOoFQZrrGxy2Fxb = __local___p_OWjoALxKOoFQZrrGxy2Fxb;
+            __p_LroDatgevllNKDVS6W3sHa = __local___p_LroDatgevllNKDVS6W3sHa;
+            __p_IogDBujldPiP6MOUytcd1v = __local___p_IogDBujldPiP6MOUytcd1v;
+            __p_KXAvGhfty2JMox9LdRcsBA = __local___p_KXAvGhfty2JMox9LdRcsBA;
+            __p_IOksqk0QatyOiGfvzFV1CP = __local___p_IOksqk0QatyOiGfvzFV1CP;
+            __p_LLjau5m0qObMO7wKbXXdhi = __local___p_LLjau5m0qObMO7wKbXXdhi;
+            __p_Vget8jbr5QQMEzcOAKwy7g = __local___p_Vget8jbr5QQMEzcOAKwy7g;
             return __local_return;
         }
 
@@ -468,7 +468,7 @@ namespace _VL_Editors_.Editors._3D
         /// Copies all state fields from the other instance. Used to fork an immutable instance
         /// before the changed fields are overwritten.
         /// </summary>
-        public GizmoControls_FwMKMU2m58nOMS2ThuJF65(global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65 other) : base((global::VL.Core.PatchedObject)other)
+        public GizmoControls_FwMKMU2m58nOMS2ThuJF65(global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65 other) : base(other)
         {
             Controls = other.Controls;
             __p_Iibogj8YyDkM2vgSJaggsZ = other.__p_Iibogj8YyDkM2vgSJaggsZ;
@@ -596,7 +596,7 @@ namespace _VL_Editors_.Editors._3D
                     __local_new_instance.__p_RqSXQTw9YPILpLnlIplntT = __p_RqSXQTw9YPILpLnlIplntT;
                     __local_new_instance.__p_SPmDGHNirbuMGjNeqq9M7k = __p_SPmDGHNirbuMGjNeqq9M7k;
                     __local_new_instance.__p_Vget8jbr5QQMEzcOAKwy7g = __p_Vget8jbr5QQMEzcOAKwy7g;
-                    return (global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65)__local_new_instance;
+                    return __local_new_instance;
                 }
             }
             else
@@ -622,7 +622,7 @@ namespace _VL_Editors_.Editors._3D
                 this.__p_RqSXQTw9YPILpLnlIplntT = __p_RqSXQTw9YPILpLnlIplntT;
                 this.__p_SPmDGHNirbuMGjNeqq9M7k = __p_SPmDGHNirbuMGjNeqq9M7k;
                 this.__p_Vget8jbr5QQMEzcOAKwy7g = __p_Vget8jbr5QQMEzcOAKwy7g;
-                return (global::_VL_Editors_.Editors._3D.GizmoControls_FwMKMU2m58nOMS2ThuJF65)__local_this;
+                return __local_this;
             }
         }
     }
