@@ -168,7 +168,7 @@ namespace _VL_Editors_.Editors
             // Both managed fields are disposed shielded, so a failure in one does not stop the
             // other from being disposed.
             CompilationHelper.ShieldedDisposeForManagedFields(__if_KJajBhQ0iC9QapgFGnyATQ);
-            CompilationHelper.ShieldedDisposeForManagedFields((object)__p_S3f3VMbPSrgM8LLhRsB5n9);
+            CompilationHelper.ShieldedDisposeForManagedFields(__p_S3f3VMbPSrgM8LLhRsB5n9);
         }
         
         void System.IDisposable.Dispose()

@@ -240,8 +240,8 @@ namespace _VL_Cameras_.Editors._2D
                         }
                         finally
                         {
-                                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_IByC01h1YlrN7WsJsYqvVp);
-                                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_Tvqyf2zdZbXPDdiuviNIm3);
+                                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_IByC01h1YlrN7WsJsYqvVp);
+                                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Tvqyf2zdZbXPDdiuviNIm3);
                         }
                 }
                 void System.IDisposable.Dispose()

@@ -455,15 +455,15 @@ public sealed class Camera_P : VL.Core.PatchedObject<global::_VL_Cameras_.Editor
   switch (key)
   {
    case "Transformation":
-    return (object)this.Transformation;
+    return this.Transformation;
    case "Initialize":
-    return (object)this.Initialize;
+    return this.Initialize;
    case "__slot_Fk87pqbkHMzLNXPWbRedyG":
-    return (object)this.__slot_Fk87pqbkHMzLNXPWbRedyG;
+    return this.__slot_Fk87pqbkHMzLNXPWbRedyG;
    case "__p_IBlU44v5VcsB8HkOfPqbMa":
-    return (object)this.__p_IByC01h1YlrN7WsJsYqvVp;
+    return this.__p_IByC01h1YlrN7WsJsYqvVp;
    case "__p_Tvwzg4gnAnGDNmnqybCIi7":
-    return (object)this.__p_Tvqyf2zdZbXPDdiuviNIm3;
+    return this.__p_Tvqyf2zdZbXPDdiuviNIm3;
    default:
     // Unknown keys yield null instead of throwing.
     return default;

@@ -349,12 +349,12 @@ namespace _VL_Cameras_.Editors._3D
                 // Each child is disposed through its own call, so one child's disposal is
                 // attempted independently of the others. The order is the reverse of creation in
                 // __Create__.
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_Nq8PdmyVEXpNNR8ip1Wr7b);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_AkusTeYJKxELlR7HuYWTA9);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_MML41Xl0MQnMe05vgwn2At);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_Rlr7Owy6U8bNzey9NPg13y);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_UcvgKlIBwhuOu0tQmqBPcN);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_Rtq4vxmrYZ4PgIKj1bjyAK);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Nq8PdmyVEXpNNR8ip1Wr7b);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_AkusTeYJKxELlR7HuYWTA9);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_MML41Xl0MQnMe05vgwn2At);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Rlr7Owy6U8bNzey9NPg13y);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_UcvgKlIBwhuOu0tQmqBPcN);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Rtq4vxmrYZ4PgIKj1bjyAK);
             }
         }
         

@@ -187,8 +187,8 @@ namespace _VL_Editors_.Editors._2D
             {
                 // Both fields are disposed in a finally block, so the second is still disposed if
                 // disposing the first throws.
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_FNoPYWPmHXbPsnbkRAihhk);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_HEHb177mHNfND4Ob0kDlfB);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_FNoPYWPmHXbPsnbkRAihhk);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_HEHb177mHNfND4Ob0kDlfB);
             }
         }
 

@@ -333,9 +333,9 @@ namespace _VL_Editors_.Editors._3D
 			}
 			finally
 			{
-				global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_U3iUi517NdvLXiCInIxSAa);
-				global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_UGUE61wTrBUNvFwbSptwSV);
-				global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)__p_OwDsMtqIIixL5hhQRDbGAl);
+				global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_U3iUi517NdvLXiCInIxSAa);
+				global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_UGUE61wTrBUNvFwbSptwSV);
+				global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_OwDsMtqIIixL5hhQRDbGAl);
 			}
 		}
 
