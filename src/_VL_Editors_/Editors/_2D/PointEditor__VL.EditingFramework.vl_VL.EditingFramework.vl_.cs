@@ -133,7 +133,7 @@ namespace _VL_Editors_.Editors._2D
             bool InternalVariable_LVmfz7kHLXANvEtD3zEjet;
             bool InternalVariable_Xk7QmRbT2sLnV9pWdA4fEc;
             // The control record is split into fifteen values. Only some are used here: the second
-            // drives a toggle edge, the fourth goes to AddRemovePoints, the ninth and tenth go to
+            // drives a toggle edge, the fourth goes to AddRemovePoints, the eighth and ninth go to
             // hover, and the last two go to Undo and the idle calculation.
             PointEditorControls_In.Split(out InternalVariable_KjpVLVbb0jLQYn5MMzlA6X, out InternalVariable_YgXazNOTRzkQCjh72HT0jL, out InternalVariable_KnMQWqgH8z9QGxbSbxH1fu, out InternalVariable_QJmVFaijH449G3Xhk7E6dQ, out InternalVariable_K4hL0Zd5Mk6Ll0eGSh4kBc, out InternalVariable_QfBpQGTuY51NQWdKdxdJwI, out InternalVariable_B0ksfAiijuoOPyopbrNf2c, out InternalVariable_JcXrr3YqXlQljPSqUfGqLR, out InternalVariable_HV76EAes8tELS8n4C336MT, out InternalVariable_C3zCHSKHg5MOX8ruxTUU3G, out InternalVariable_U9bkJhqwEyANFMFICrHwor, out InternalVariable_CCAGAVHBWeesKKYaZCA6dx, out InternalVariable_KccsxnkL4YtANUTjXFZLx0, out InternalVariable_LVmfz7kHLXANvEtD3zEjet, out InternalVariable_Xk7QmRbT2sLnV9pWdA4fEc);
             var __p_HWM3tkYWu73Mgc3CVcDi7i = this.__p_HWM3tkYWu73Mgc3CVcDi7i;

@@ -214,8 +214,8 @@ namespace _VL_Editors_.Editors._3D
             
             var defaultControls = BezierEditorControlsData_R<PointEditorControlsData_R>.CreateDefault<__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>();
             BezierEditorControlsData_R<PointEditorControlsData_R> manipulatorControls;
-            // The manipulator gets the real controls only while the modifier is held. Otherwise it
-            // receives default controls, so picking and dragging are inactive in plain add mode.
+            // While the modifier is held the manipulator gets default controls, so picking and
+            // dragging rest while a knot is inserted. Otherwise it receives the real controls.
             global::_CoreLibBasics_.Control._Operations_.Switch_Boolean<BezierEditorControlsData_R<PointEditorControlsData_R>>(modifierActive, BezierEditorControls_In, defaultControls, out manipulatorControls);
             var manipulator = __p_L5Y1yrgg7f8OlBCbXTSUyV.Update(knotsAfterInsert, manipulatorControls, Gizmo_Controls_In, true, Step_Size_In, Pick_Size_In, Gizmo_Size_In, ViewProjection_In, out var manipulatedKnots, out var busy, out var selectionChanged, out var manipulatorFlag1, out var manipulatorFlag2, out var manipulatorFlag3, out var gizmoPosition, out var gizmoState);
             
