@@ -70,213 +70,213 @@ namespace _VL_Editors_.Editors._3D
         )
         {
             __GetContext__();
-            var __local__ = __slot_D7FgH0gXEwUQDxp0xrs4qs;
-            bool __v__0;
-            bool __v__1;
-            bool __v__2;
-            bool __v__3;
+            var resetComponent = __slot_D7FgH0gXEwUQDxp0xrs4qs;
+            bool centerEnabled;
+            bool moveEnabled;
+            bool scaleEnabled;
+            bool rotateEnabled;
             // The four outputs gate the stages in this order: the first gates the centre test, the
             // second the move test, the third the scale test and the fourth the rotate test. Each
             // one is ANDed with Enable, so Enable off skips every test.
-            Gizmo_Model_In!.GetEnabledComponents(out __v__0, out __v__1, out __v__2, out __v__3);
-            bool __v__4;
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(__v__1, Enable_In, out __v__4);
-            float __v__5;
+            Gizmo_Model_In!.GetEnabledComponents(out centerEnabled, out moveEnabled, out scaleEnabled, out rotateEnabled);
+            bool moveActive;
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(moveEnabled, Enable_In, out moveActive);
+            float startDistance;
             // The running hit distance starts at float.MaxValue, so any finite move-axis distance
             // passes the "closer than" test below.
-            _CoreLibBasics_.Primitive.Float32._Operations_.MaxValue(out __v__5);
-            Stride.Core.Mathematics.Vector3 __v__6 = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
-            _VL_Editors_.Editors._3D.GizmoModel_R __v__7 = (Gizmo_Model_In);
+            _CoreLibBasics_.Primitive.Float32._Operations_.MaxValue(out startDistance);
+            Stride.Core.Mathematics.Vector3 noAxis = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
+            _VL_Editors_.Editors._3D.GizmoModel_R resetModel = (Gizmo_Model_In);
             // When enabled, the model is first reset with a zero vector and slot -1, before any
             // test runs. A frame where every test misses therefore returns that reset state rather
             // than the incoming active handle. When disabled, the incoming model passes through
             // untouched.
             if (Enable_In)
             {
-                __v__7 = Gizmo_Model_In!.SetActiveComponents(__v__6, __local__);
+                resetModel = Gizmo_Model_In!.SetActiveComponents(noAxis, resetComponent);
             }
             
-            float __v__10;
-            _VL_Editors_.Editors._3D.GizmoModel_R __v__9;
-            bool __v__11;
-            float __v__14;
-            _VL_Editors_.Editors._3D.GizmoModel_R __v__13;
-            bool __v__15;
-            float __v__18;
-            _VL_Editors_.Editors._3D.GizmoModel_R __v__17;
-            bool __v__19;
-            _VL_Editors_.Editors._3D.GizmoModel_R __v__20;
+            float moveDistance;
+            _VL_Editors_.Editors._3D.GizmoModel_R moveModel;
+            bool scaleActive;
+            float scaleDistance;
+            _VL_Editors_.Editors._3D.GizmoModel_R scaleModel;
+            bool rotateActive;
+            float rotateDistance;
+            _VL_Editors_.Editors._3D.GizmoModel_R rotateModel;
+            bool centerActive;
+            _VL_Editors_.Editors._3D.GizmoModel_R centerModel;
             // The stages run in a fixed order: move, scale, rotate, centre. Each stage reads model
             // data from the previous stage's output and passes its own output on. A later hit
             // therefore overwrites the active handle chosen by an earlier one, and reordering the
             // stages changes which handle wins.
-            if (__v__4)
+            if (moveActive)
             {
-                var __local__8 = __slot_CYWGPctw05SPr3iyD7t802;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__21;
-                float __v__22;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__23;
-                float __v__24;
-                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> __v__25;
-                VL.Lib.Mathematics.OrientedBoundingBox __v__26;
-                Stride.Core.Mathematics.Vector3 __v__27;
-                Stride.Core.Mathematics.Vector3 __v__28;
-                __v__7!.GetModelData(out __v__21, out __v__22, out __v__23, out __v__24, out __v__25, out __v__26, out __v__27, out __v__28);
-                float __v__29;
-                Stride.Core.Mathematics.Vector3 __v__30;
-                bool __v__31;
+                var moveComponent = __slot_CYWGPctw05SPr3iyD7t802;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> translationBoxes;
+                float gizmoSize;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> scaleBoxes;
+                float pickSize;
+                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> rotationPlanes;
+                VL.Lib.Mathematics.OrientedBoundingBox centerBox;
+                Stride.Core.Mathematics.Vector3 position;
+                Stride.Core.Mathematics.Vector3 enabledAxis;
+                resetModel!.GetModelData(out translationBoxes, out gizmoSize, out scaleBoxes, out pickSize, out rotationPlanes, out centerBox, out position, out enabledAxis);
+                float moveHitDistance;
+                Stride.Core.Mathematics.Vector3 moveAxis;
+                bool moveHit;
                 // The move test uses the first box spread and the last vector from GetModelData.
                 // It yields a distance, the axis vector to mark active, and a hit flag.
-                _Operations_.TranslateAxisDetection<VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox>>(__v__21, PickRay_In, __v__28, out __v__29, out __v__30, out __v__31);
-                bool __v__32;
+                _Operations_.TranslateAxisDetection<VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox>>(translationBoxes, PickRay_In, enabledAxis, out moveHitDistance, out moveAxis, out moveHit);
+                bool moveCloser;
                 // A move hit counts only if it is closer than the running distance and the test
                 // reported a hit. Both conditions are needed because the distance output is still
                 // produced on a miss.
-                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreater(__v__5, __v__29, out __v__32);
-                bool __v__33;
-                _CoreLibBasics_.Primitive.Boolean._Operations_.AND(__v__32, __v__31, out __v__33);
-                _VL_Editors_.Editors._3D.GizmoModel_R __v__34 = (__v__7);
-                if (__v__33)
+                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreater(startDistance, moveHitDistance, out moveCloser);
+                bool moveAccepted;
+                _CoreLibBasics_.Primitive.Boolean._Operations_.AND(moveCloser, moveHit, out moveAccepted);
+                _VL_Editors_.Editors._3D.GizmoModel_R moveHitModel = (resetModel);
+                if (moveAccepted)
                 {
                     // Slot values 1, 2, 3 and 0 identify the move, scale, rotate and centre stages
                     // to SetActiveComponents. They are static fields, so changing one affects
                     // every detector.
-                    __v__34 = __v__7!.SetActiveComponents(__v__30, __local__8);
+                    moveHitModel = resetModel!.SetActiveComponents(moveAxis, moveComponent);
                 }
                 
-                __v__9 = (__v__34);
-                float __v__35;
+                moveModel = (moveHitModel);
+                float moveRunningDistance;
                 // The running distance handed to the next stage is chosen by Switch between the
                 // starting value and this stage's distance, using the accepted-hit flag.
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(__v__33, __v__5, __v__29, out __v__35);
-                __v__10 = (__v__35);
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(moveAccepted, startDistance, moveHitDistance, out moveRunningDistance);
+                moveDistance = (moveRunningDistance);
             }
             else
             {
                 // A skipped stage passes the distance and model through unchanged, so the later
                 // stages see the same inputs as if this one had missed.
-                __v__10 = (__v__5);
-                __v__9 = (__v__7);
+                moveDistance = (startDistance);
+                moveModel = (resetModel);
             }
             
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(__v__2, Enable_In, out __v__11);
-            if (__v__11)
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(scaleEnabled, Enable_In, out scaleActive);
+            if (scaleActive)
             {
-                var __local__12 = __slot_AQJL6Q3gkRqPV4fNbfeWkH;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__36;
-                float __v__37;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__38;
-                float __v__39;
-                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> __v__40;
-                VL.Lib.Mathematics.OrientedBoundingBox __v__41;
-                Stride.Core.Mathematics.Vector3 __v__42;
-                Stride.Core.Mathematics.Vector3 __v__43;
-                __v__9!.GetModelData(out __v__36, out __v__37, out __v__38, out __v__39, out __v__40, out __v__41, out __v__42, out __v__43);
-                float __v__44;
-                Stride.Core.Mathematics.Vector3 __v__45;
-                bool __v__46;
+                var scaleComponent = __slot_AQJL6Q3gkRqPV4fNbfeWkH;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> translationBoxes;
+                float gizmoSize;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> scaleBoxes;
+                float pickSize;
+                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> rotationPlanes;
+                VL.Lib.Mathematics.OrientedBoundingBox centerBox;
+                Stride.Core.Mathematics.Vector3 position;
+                Stride.Core.Mathematics.Vector3 enabledAxis;
+                moveModel!.GetModelData(out translationBoxes, out gizmoSize, out scaleBoxes, out pickSize, out rotationPlanes, out centerBox, out position, out enabledAxis);
+                float scaleHitDistance;
+                Stride.Core.Mathematics.Vector3 scaleAxis;
+                bool scaleHit;
                 // The scale test uses the second box spread rather than the move boxes.
-                _Operations_.ScaleAxisDetection<VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox>>(__v__38, PickRay_In, __v__43, out __v__44, out __v__45, out __v__46);
-                _VL_Editors_.Editors._3D.GizmoModel_R __v__47 = (__v__9);
+                _Operations_.ScaleAxisDetection<VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox>>(scaleBoxes, PickRay_In, enabledAxis, out scaleHitDistance, out scaleAxis, out scaleHit);
+                _VL_Editors_.Editors._3D.GizmoModel_R scaleHitModel = (moveModel);
                 // Unlike the move and rotate stages, a scale hit is applied without comparing its
                 // distance against the running distance.
-                if (__v__46)
+                if (scaleHit)
                 {
-                    __v__47 = __v__9!.SetActiveComponents(__v__45, __local__12);
+                    scaleHitModel = moveModel!.SetActiveComponents(scaleAxis, scaleComponent);
                 }
                 
-                __v__13 = (__v__47);
-                float __v__48;
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(__v__46, __v__10, __v__44, out __v__48);
-                __v__14 = (__v__48);
+                scaleModel = (scaleHitModel);
+                float scaleRunningDistance;
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(scaleHit, moveDistance, scaleHitDistance, out scaleRunningDistance);
+                scaleDistance = (scaleRunningDistance);
             }
             else
             {
-                __v__14 = (__v__10);
-                __v__13 = (__v__9);
+                scaleDistance = (moveDistance);
+                scaleModel = (moveModel);
             }
             
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(__v__3, Enable_In, out __v__15);
-            if (__v__15)
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(rotateEnabled, Enable_In, out rotateActive);
+            if (rotateActive)
             {
-                var __local__16 = __slot_MTQoGAKnZxWO02Ti0fuaYh;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__49;
-                float __v__50;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__51;
-                float __v__52;
-                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> __v__53;
-                VL.Lib.Mathematics.OrientedBoundingBox __v__54;
-                Stride.Core.Mathematics.Vector3 __v__55;
-                Stride.Core.Mathematics.Vector3 __v__56;
-                __v__13!.GetModelData(out __v__49, out __v__50, out __v__51, out __v__52, out __v__53, out __v__54, out __v__55, out __v__56);
-                float __v__57;
-                Stride.Core.Mathematics.Vector3 __v__58;
-                bool __v__59;
-                float __v__60;
+                var rotateComponent = __slot_MTQoGAKnZxWO02Ti0fuaYh;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> translationBoxes;
+                float gizmoSize;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> scaleBoxes;
+                float pickSize;
+                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> rotationPlanes;
+                VL.Lib.Mathematics.OrientedBoundingBox centerBox;
+                Stride.Core.Mathematics.Vector3 position;
+                Stride.Core.Mathematics.Vector3 enabledAxis;
+                scaleModel!.GetModelData(out translationBoxes, out gizmoSize, out scaleBoxes, out pickSize, out rotationPlanes, out centerBox, out position, out enabledAxis);
+                float rotateHitDistance;
+                Stride.Core.Mathematics.Vector3 rotateAxis;
+                bool rotateHit;
+                float rotateAngle;
                 // The rotate test uses the plane spread, the last two vectors and both float
                 // values from the model data. Its fourth output is not used here.
-                _Operations_.RotateAxisDetection<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane>>(PickRay_In, __v__53, __v__56, __v__55, __v__50, __v__52, out __v__57, out __v__58, out __v__59, out __v__60);
-                bool __v__61;
+                _Operations_.RotateAxisDetection<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane>>(PickRay_In, rotationPlanes, enabledAxis, position, gizmoSize, pickSize, out rotateHitDistance, out rotateAxis, out rotateHit, out rotateAngle);
+                bool rotateCloser;
                 // A rotate hit is accepted only when strictly closer than the running distance. An
                 // equal distance keeps the earlier handle.
-                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreater(__v__14, __v__57, out __v__61);
-                bool __v__62;
-                _CoreLibBasics_.Primitive.Boolean._Operations_.AND(__v__61, __v__59, out __v__62);
-                _VL_Editors_.Editors._3D.GizmoModel_R __v__63 = (__v__13);
-                if (__v__62)
+                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreater(scaleDistance, rotateHitDistance, out rotateCloser);
+                bool rotateAccepted;
+                _CoreLibBasics_.Primitive.Boolean._Operations_.AND(rotateCloser, rotateHit, out rotateAccepted);
+                _VL_Editors_.Editors._3D.GizmoModel_R rotateHitModel = (scaleModel);
+                if (rotateAccepted)
                 {
-                    __v__63 = __v__13!.SetActiveComponents(__v__58, __local__16);
+                    rotateHitModel = scaleModel!.SetActiveComponents(rotateAxis, rotateComponent);
                 }
                 
-                __v__17 = (__v__63);
-                float __v__64;
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(__v__62, __v__57, __v__14, out __v__64);
-                __v__18 = (__v__64);
+                rotateModel = (rotateHitModel);
+                float rotateRunningDistance;
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(rotateAccepted, rotateHitDistance, scaleDistance, out rotateRunningDistance);
+                rotateDistance = (rotateRunningDistance);
             }
             else
             {
-                __v__18 = (__v__14);
-                __v__17 = (__v__13);
+                rotateDistance = (scaleDistance);
+                rotateModel = (scaleModel);
             }
             
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(__v__0, Enable_In, out __v__19);
-            if (__v__19)
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(centerEnabled, Enable_In, out centerActive);
+            if (centerActive)
             {
-                var __local__20 = __slot_E6piwSRYVYXPRzjb3m8yBt;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__65;
-                float __v__66;
-                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> __v__67;
-                float __v__68;
-                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> __v__69;
-                VL.Lib.Mathematics.OrientedBoundingBox __v__70;
-                Stride.Core.Mathematics.Vector3 __v__71;
-                Stride.Core.Mathematics.Vector3 __v__72;
-                __v__17!.GetModelData(out __v__65, out __v__66, out __v__67, out __v__68, out __v__69, out __v__70, out __v__71, out __v__72);
-                float __v__73;
-                bool __v__74;
+                var centerComponent = __slot_E6piwSRYVYXPRzjb3m8yBt;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> translationBoxes;
+                float gizmoSize;
+                VL.Lib.Collections.Spread<VL.Lib.Mathematics.OrientedBoundingBox> scaleBoxes;
+                float pickSize;
+                VL.Lib.Collections.Spread<Stride.Core.Mathematics.Plane> rotationPlanes;
+                VL.Lib.Mathematics.OrientedBoundingBox centerBox;
+                Stride.Core.Mathematics.Vector3 position;
+                Stride.Core.Mathematics.Vector3 enabledAxis;
+                rotateModel!.GetModelData(out translationBoxes, out gizmoSize, out scaleBoxes, out pickSize, out rotationPlanes, out centerBox, out position, out enabledAxis);
+                float centerHitDistance;
+                bool centerHit;
                 // The centre test checks the ray against the single oriented box. A hit marks the
                 // centre active with a zero vector, since the centre has no axis.
-                _Operations_.CenterDetection(__v__70, PickRay_In, out __v__73, out __v__74);
-                Stride.Core.Mathematics.Vector3 __v__75 = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
-                _VL_Editors_.Editors._3D.GizmoModel_R __v__76 = (__v__17);
-                if (__v__74)
+                _Operations_.CenterDetection(centerBox, PickRay_In, out centerHitDistance, out centerHit);
+                Stride.Core.Mathematics.Vector3 centerAxis = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
+                _VL_Editors_.Editors._3D.GizmoModel_R centerHitModel = (rotateModel);
+                if (centerHit)
                 {
-                    __v__76 = __v__17!.SetActiveComponents(__v__75, __local__20);
+                    centerHitModel = rotateModel!.SetActiveComponents(centerAxis, centerComponent);
                 }
                 
-                __v__20 = (__v__76);
-                float __v__77;
+                centerModel = (centerHitModel);
+                float centerRunningDistance;
                 // This distance is the last one computed, and nothing after this stage reads it.
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(__v__74, __v__18, __v__73, out __v__77);
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(centerHit, rotateDistance, centerHitDistance, out centerRunningDistance);
             }
             else
             {
-                __v__20 = __v__17;
+                centerModel = rotateModel;
             }
             
             // The returned model is whichever stage last set an active handle. If none did, it is
             // the reset model, or the input model when Enable is off.
-            Gizmo_Out = __v__20!;
+            Gizmo_Out = centerModel!;
             return this;
         }
 
