@@ -86,19 +86,19 @@ namespace _VL_Editors_.Editors._2D
         public BezierEditor_JSuW2sbD6X1MDCPp1QdsHz Update([global::VL.Core.CompilerServices.PinAttribute("Knots To Add", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] global::System.Collections.Generic.IEnumerable<global::_VL_Bezier_Cubic_.Math.BezierKnot_R<global::Stride.Core.Mathematics.Vector2>> Knots_To_Add_In, [global::VL.Core.CompilerServices.PinAttribute("Add Knots", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] bool Add_Knots_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [global::VL.Core.CompilerServices.PinAttribute("Add and Smooth", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] bool Add_and_Smooth_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [global::VL.Core.CompilerServices.PinAttribute("Insert Knot", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] bool Insert_Knot_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)] [global::VL.Core.CompilerServices.PinAttribute("Clear", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] bool Clear_In, [global::VL.Core.CompilerServices.PinAttribute("BezierEditorControls", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] BezierEditorControlsData_R<PointEditorControlsData_R> BezierEditorControls_In, [global::VL.Core.CompilerServices.PinAttribute("Gizmo Controls", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] global::_VL_Editors_.Editors._3D.GizmoControlsState_R<global::Stride.Core.Mathematics.Vector3, bool, bool, bool> Gizmo_Controls_In, [global::VL.Core.CompilerServices.PinAttribute("Pick Size", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] float Pick_Size_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false)] [global::VL.Core.CompilerServices.PinAttribute("Step Size", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] float Step_Size_In, [global::VL.Core.CompilerServices.PinAttribute("Gizmo Size", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] float Gizmo_Size_In, [global::VL.Core.CompilerServices.PinAttribute("View", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] global::Stride.Core.Mathematics.Matrix View_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [global::VL.Core.CompilerServices.PinAttribute("Camera Idle", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] bool Camera_Idle_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false)] [global::VL.Core.CompilerServices.PinAttribute("Camera Zoom", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] float Camera_Zoom_In, [global::VL.Core.CompilerServices.PinAttribute("File Path", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] global::VL.Lib.IO.Path File_Path_In, [global::VL.Core.CompilerServices.PinAttribute("Load", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] bool Load_In, [global::VL.Core.CompilerServices.PinAttribute("Save", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] bool Save_In, [global::VL.Core.CompilerServices.PinAttribute("BezierEditorState", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] out BezierEditorState_R<global::Stride.Core.Mathematics.Vector2, float, global::Stride.Core.Mathematics.Vector2, bool, bool, bool, global::Stride.Core.Mathematics.Vector2, bool, bool> BezierEditorState_Out, [global::VL.Core.CompilerServices.PinAttribute("BezierSpline", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] out global::_VL_Bezier_Cubic_.Math.BezierSpline_R<global::Stride.Core.Mathematics.Vector2> BezierSpline_Out, [global::VL.Core.CompilerServices.PinAttribute("Idle", (global::VL.Model.PinVisibility)0, false, (global::VL.Model.PinGroupKind)0, 0)] out bool Idle_Out)
         {
             global::VL.Core.NodeContext __ctx__ = base.__GetContext__();
-            int __Gizmo_Pick_Size__ = __slot_EZBcQ3G54XaMRPIbZrCatj;
-            int __Gizmo_Size__ = __slot_CwDxijHRI4ULDJG0nKyNmH;
+            int __Undo_Capacity__ = __slot_EZBcQ3G54XaMRPIbZrCatj;
+            int __Segment_Resolution__ = __slot_CwDxijHRI4ULDJG0nKyNmH;
             global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __GetKnots2Add__1;
             global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __Knots2Add__4 = BezierKnots;
             int __Next_Id__ = Next_Id;
-            bool __Add_Knots_Or_Stretch__;
+            bool __Add_Knots_Or_Add_and_Smooth__;
             // Add Knots and Add and Smooth both start the add path. Add and Smooth is also passed
             // on its own later, so AddRemoveBezierKnots can tell the two apart.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(Add_Knots_In, Add_and_Smooth_In, out __Add_Knots_Or_Stretch__);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(Add_Knots_In, Add_and_Smooth_In, out __Add_Knots_Or_Add_and_Smooth__);
             global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __Knots2Add__;
             int __Next_Id___1;
             BezierEditor_JSuW2sbD6X1MDCPp1QdsHz.__OSXy9LRTjBlMtxKFR5SVoE __IfContext__0__ = VL.AppServices.CompilationHelper.Restore<BezierEditor_JSuW2sbD6X1MDCPp1QdsHz.__OSXy9LRTjBlMtxKFR5SVoE>(__if_KJ2YHwEsL3nOmLvtK9xriW, __ctx__);
-            if (__Add_Knots_Or_Stretch__)
+            if (__Add_Knots_Or_Add_and_Smooth__)
             {
                 if (__IfContext__0__ == null)
                 {
@@ -171,7 +171,7 @@ namespace _VL_Editors_.Editors._2D
             // every other frame the stored knots are carried forward. All later steps work on this
             // chosen list, so loading skips nothing downstream.
             global::_CoreLibBasics_.Control._Operations_.Switch_Boolean<global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>>>(__Load__, __Knots2Add__4, __GetCSV__0, out global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __readBezierKnots__6);
-            BezierEditorControls_In.Split(out bool __UpdateFromPoints_Number__, out bool __UpdateFromPoints_Number__1, out bool __AddAndRemoveWeights__, out bool __AddAndRemoveWeights__1, out bool __SnapKnots__, out PointEditorControlsData_R __ControlPointEditorControls__19, out bool __AddIfControlPoints__, out bool __ChangeBezierMode__);
+            BezierEditorControls_In.Split(out bool __Corner__, out bool __Corner_With_Handles__, out bool __Smooth__, out bool __Smooth_Symmetric__, out bool __Find_Point_on_Curve__, out PointEditorControlsData_R __ControlPointEditorControls__19, out bool __Hover_Control__, out bool __Force_Selection__);
             global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __SplineList__10;
             global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __ControlPointList__11;
             int __InsertedAt__12;
@@ -196,16 +196,16 @@ namespace _VL_Editors_.Editors._2D
             // The mouse position must already be in model space here, because the segment search
             // compares it with knot positions. The value from the 100 slot is passed as the search
             // size.
-            global::_VL_Editors_.Editors.Bezier._Operations_.FindPositionOnSegment<global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>>, global::Stride.Core.Mathematics.Vector2, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(__readBezierKnots__6, __MouseInModelSpace__, __Gizmo_Size__, __SnapKnots__, out int __FillBezier_SegmentNumber__13, out float __FillBezier_Param__14);
-            // Insert Knot only takes effect while snapping is on. With snapping off, the found
+            global::_VL_Editors_.Editors.Bezier._Operations_.FindPositionOnSegment<global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>>, global::Stride.Core.Mathematics.Vector2, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(__readBezierKnots__6, __MouseInModelSpace__, __Segment_Resolution__, __Find_Point_on_Curve__, out int __FillBezier_SegmentNumber__13, out float __FillBezier_Param__14);
+            // Insert Knot only takes effect while Find Point on Curve is on. With it off, the found
             // segment and parameter are ignored, so a stray Insert press never adds a knot.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(Insert_Knot_In, __SnapKnots__, out bool __Insert_Knot_Sanitized__);
-            global::_VL_Editors_.Editors.Bezier._Operations_.InsertKnot<global::Stride.Core.Mathematics.Vector2, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(__readBezierKnots__6, __FillBezier_SegmentNumber__13, __FillBezier_Param__14, __Insert_Knot_Sanitized__, __SnapKnots__, __Next_Id___1, out global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __NewBezierKnots__15, out global::Stride.Core.Mathematics.Vector2 __ModelSpacePosition__16, out int __NewBezierKnotsCounter__17);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(Insert_Knot_In, __Find_Point_on_Curve__, out bool __Insert_Knot_Sanitized__);
+            global::_VL_Editors_.Editors.Bezier._Operations_.InsertKnot<global::Stride.Core.Mathematics.Vector2, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(__readBezierKnots__6, __FillBezier_SegmentNumber__13, __FillBezier_Param__14, __Insert_Knot_Sanitized__, __Find_Point_on_Curve__, __Next_Id___1, out global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __NewBezierKnots__15, out global::Stride.Core.Mathematics.Vector2 __ModelSpacePosition__16, out int __NewBezierKnotsCounter__17);
             var __BezierKnotManipulator2d__7 = __p_UzSD4v773YpPOFGG9adTRR.Update(__NewBezierKnots__15, BezierEditorControls_In, Gizmo_Controls_In, Pick_Size_In, Step_Size_In, Gizmo_Size_In, View_In, Camera_Zoom_In, Camera_Idle_In, out global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __ControlPoints__, out bool __Dragged__, out bool __Draggedkeys__, out bool __SwitchBezierMode__, out bool __SwitchSoftHard__, out bool __ViewCenter__, out bool __ViewFit__, out global::Stride.Core.Mathematics.Vector2 __GetClosestPosition___1, out global::_VL_Editors_.Editors._3D.GizmoState_R __GizmoState__18);
             // Selection is corrected only when the manipulator reports a Bezier mode switch and
-            // the controls are not asking to change the mode on the same frame.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(__ChangeBezierMode__, out bool __KeepBezierMode__);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(__SwitchBezierMode__, __KeepBezierMode__, out bool __CorrectSelection__);
+            // the controls do not force the selection on the same frame.
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(__Force_Selection__, out bool __No_Forced_Selection__);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(__SwitchBezierMode__, __No_Forced_Selection__, out bool __CorrectSelection__);
             global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __GetControlPoints__4 = __ControlPoints__;
             if (__CorrectSelection__)
             {
@@ -213,21 +213,21 @@ namespace _VL_Editors_.Editors._2D
             }
             global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __NewBezierKnot__8;
             global::System.Collections.Generic.IEnumerable<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __GetK2A__0 = __Knots2Add__;
-            global::_VL_Editors_.Editors.Bezier._Operations_.AddRemoveBezierKnots<global::Stride.Core.Mathematics.Vector2, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(__GetControlPoints__4, __GetK2A__0, __Add_Knots_Or_Stretch__, Add_and_Smooth_In, Clear_In, __MovePoints__, out __SplineList__10);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__UpdateFromPoints_Number__, __UpdateFromPoints_Number__1, out bool __GetChanged01___1);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01___1, __AddAndRemoveWeights__, out bool __GetChanged01__0);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01__0, __AddAndRemoveWeights__1, out bool __GetChanged012__0);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__Add_Knots_Or_Stretch__, Clear_In, out bool __GetChanged0123__0);
+            global::_VL_Editors_.Editors.Bezier._Operations_.AddRemoveBezierKnots<global::Stride.Core.Mathematics.Vector2, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(__GetControlPoints__4, __GetK2A__0, __Add_Knots_Or_Add_and_Smooth__, Add_and_Smooth_In, Clear_In, __MovePoints__, out __SplineList__10);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__Corner__, __Corner_With_Handles__, out bool __GetChanged01___1);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01___1, __Smooth__, out bool __GetChanged01__0);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01__0, __Smooth_Symmetric__, out bool __GetChanged012__0);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__Add_Knots_Or_Add_and_Smooth__, Clear_In, out bool __GetChanged0123__0);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged0123__0, __MovePoints__, out bool __GetChanged01234__0);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01234__0, __GetChanged012__0, out bool __GetChanged012345__0);
-            // The change flag that triggers an undo record joins every edit source: point-number
-            // updates, weight add/remove, adding or smoothing, Clear, moving points and Insert
+            // The change flag that triggers an undo record joins every edit source: the four knot
+            // modes, adding or smoothing, Clear, moving points and Insert
             // Knot. A new edit source that is left out here will change the curve without being
             // undoable.
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged012345__0, __NewBezierKnotsCounter__17 != __Next_Id___1, out bool __GetChanged0123456__0);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(__SnapKnots__, out bool __NOT__0__0);
-            // With snapping off, the knots from AddRemoveBezierKnots are kept, which reflect
-            // manipulator edits, adds, smoothing and Clear. With snapping on, the InsertKnot
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(__Find_Point_on_Curve__, out bool __NOT__0__0);
+            // With Find Point on Curve off, the knots from AddRemoveBezierKnots are kept, which
+            // reflect manipulator edits, adds, smoothing and Clear. With it on, the InsertKnot
             // result is kept instead, so manipulator edits made on that frame are not carried into
             // the undo history.
             global::_CoreLibBasics_.Control._Operations_.Switch_Boolean<global::VL.Lib.Collections.Spread<EditableBezierKnot_R<global::Stride.Core.Mathematics.Vector2>>>(__NOT__0__0, __NewBezierKnots__15, __SplineList__10, out __NewBezierKnot__8);
@@ -239,7 +239,7 @@ namespace _VL_Editors_.Editors._2D
             // BezierKnots, and that list feeds the writer, the state output and the spline. Clear
             // is passed on so the history can react to it. The value from the 50 slot is passed as
             // its fourth input.
-            var __Undo__17 = __p_EY3TpTAdwlYP6xjll7Ustj.Update<__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(Clear_In, __NewBezierKnot__8, __Gizmo_Pick_Size__, __GetChanged01234567__1, __ShowHandles__, __WeightHandles__, out __ControlPointList__11, out __InsertedAt__12, out int __Next_Id___2);
+            var __Undo__17 = __p_EY3TpTAdwlYP6xjll7Ustj.Update<__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(Clear_In, __NewBezierKnot__8, __Undo_Capacity__, __GetChanged01234567__1, __ShowHandles__, __WeightHandles__, out __ControlPointList__11, out __InsertedAt__12, out int __Next_Id___2);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__ViewFit__, __IncludeCorrespondingTangent__, out bool __GetChanged__0);
             int __conditional__2__ = 1;
             Writer_VWy4rC6UCb0Nm7X4PoUFet __Writer__18 = __p_RJ11ujNKoWvOk2PJtHTnlx;
@@ -258,7 +258,7 @@ namespace _VL_Editors_.Editors._2D
             global::_CoreLibBasics_._3D.Matrix._Operations_.OperatorEquals(View_In, __GetIdentity__5, out bool __GetIdentity__6);
             // The editor state is built from the post-undo knots together with the manipulator
             // outputs of this frame: closest position, mode flags, gizmo state and drag state.
-            BezierEditorState_Out = BezierEditorState_R<global::Stride.Core.Mathematics.Vector2, float, global::Stride.Core.Mathematics.Vector2, bool, bool, bool, global::Stride.Core.Mathematics.Vector2, bool, bool>.CreateDefault<__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>().Join(__GetSpline__9, Pick_Size_In, __GetClosestPosition___1, __AddIfControlPointList__, __ChangeAnyMode__, __GetChanged__0, __ModelSpacePosition__16, __SnapKnots__, __Dragged__, __GetIdentity__6, __GizmoState__18);
+            BezierEditorState_Out = BezierEditorState_R<global::Stride.Core.Mathematics.Vector2, float, global::Stride.Core.Mathematics.Vector2, bool, bool, bool, global::Stride.Core.Mathematics.Vector2, bool, bool>.CreateDefault<__AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>().Join(__GetSpline__9, Pick_Size_In, __GetClosestPosition___1, __AddIfControlPointList__, __ChangeAnyMode__, __GetChanged__0, __ModelSpacePosition__16, __Find_Point_on_Curve__, __Dragged__, __GetIdentity__6, __GizmoState__18);
             global::VL.Lib.Collections.Spread<global::_VL_Bezier_Cubic_.Math.BezierKnot_R<global::Stride.Core.Mathematics.Vector2>> __GetSpline___1;
             // The spline output is rebuilt from the editable knots each frame. The builder reuses
             // the previously committed list, so an unchanged curve keeps the same spread instance.
