@@ -74,6 +74,13 @@ public class BezierEditorJobTests
     }
 
     [Fact]
+    public void Control_Z_undoes_an_add_while_Add_and_Smooth_is_left_on_in_both_editors()
+    {
+        Assert.Equal("knots=[]", Knots(Run("bezier2d", "0 0 - 0 -", "0 0 - 0 - knotsToAdd=-0.5,0;0.5,0 addKnots=true", "0 0 - 0 -", "0 0 - 0 Control+Z")[3]));
+        Assert.Equal("knots=[]", Knots(Run("bezier3d", "0 0 - 0 -", "0 0 - 0 - knotsToAdd=-0.5,0,0;0.5,0,0 addKnot=true", "0 0 - 0 -", "0 0 - 0 Control+Z")[3]));
+    }
+
+    [Fact]
     public void Delete_removes_the_knots_whose_point_is_selected_not_those_with_a_selected_handle()
     {
         var lines = Run("bezier2d", "-0.333 0.167 - 0 -", Add3, "-0.333 0.167 L 0 -", "-0.333 0.167 - 0 Delete", "0 0.5 L 0 -", "0 0.5 - 0 Delete");

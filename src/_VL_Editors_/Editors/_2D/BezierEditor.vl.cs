@@ -217,7 +217,7 @@ namespace _VL_Editors_.Editors._2D
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__Corner__, __Corner_With_Handles__, out bool __GetChanged01___1);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01___1, __Smooth__, out bool __GetChanged01__0);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01__0, __Smooth_Symmetric__, out bool __GetChanged012__0);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__Add_Knots_Or_Add_and_Smooth__, Clear_In, out bool __GetChanged0123__0);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__Next_Id___1 != __Next_Id__, Clear_In, out bool __GetChanged0123__0);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged0123__0, __MovePoints__, out bool __GetChanged01234__0);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(__GetChanged01234__0, __GetChanged012__0, out bool __GetChanged012345__0);
             // The change flag that triggers an undo record joins every edit source: the four knot

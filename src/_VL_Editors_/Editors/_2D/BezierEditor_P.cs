@@ -250,7 +250,7 @@ namespace _VL_Editors_.Editors._2D {
             bool clearForChange = Clear_In;
             bool insertKnot = nextIdAfterInsert != nextId;
             bool changed;
-            _CoreLibBasics_.Primitive.Boolean._Operations_.OR(add, clearForChange, out changed);
+            _CoreLibBasics_.Primitive.Boolean._Operations_.OR(nextId != currentNextId, clearForChange, out changed);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(changed, pointFlag2, out changed);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(changed, controlsChanged, out changed);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(changed, insertKnot, out changed);

@@ -239,9 +239,9 @@ namespace _VL_Editors_.Editors._3D
             global::_VL_Editors_.Editors.Bezier._Operations_.AddRemoveBezierKnots<Vector3, __AdaptiveImplementations__RMDMfKmnIrVPStLdWe8u30>(selectedKnots, addedKnots, addKnot, Add_and_Smooth_In, Clear_In, removeRequested, out editedKnots);
             
             bool recordUndo;
-            // Discrete edits push an undo step on the frame they happen. An insert counts only on
-            // a frame where InsertKnot handed out a new id, that is, where a knot was inserted.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(addRequested, Clear_In, out recordUndo);
+            // Discrete edits push an undo step on the frame they happen. An add or an insert counts
+            // only on a frame where it handed out new ids, that is, where knots were added or inserted.
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(addKnot && nextId != currentId, Clear_In, out recordUndo);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(recordUndo, removeRequested, out recordUndo);
             global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(recordUndo, idAfterInsert != nextId, out recordUndo);
             // A drag is recorded as one undo step, pushed when the manipulator stops being busy,

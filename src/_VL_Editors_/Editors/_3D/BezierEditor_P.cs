@@ -326,11 +326,11 @@ namespace _VL_Editors_.Editors._3D
             float size_J2sPRqHi7NOL8iUlkOO1dX = Pick_Size_In;
             bool Clear_UndoState_PkPLmwSdUDSMtKgrKzRlKu = Clear_In;
             bool On_Clear_Trigger_GlfFmWTX1riP7IdSVtm785 = Clear_In;
-            bool Trigger_WHEItuYCayCKPf2JNyKv3f = Insert_Knot_In;
+            bool Trigger_WHEItuYCayCKPf2JNyKv3f = KnotId_HMz3vpIiLSXPSrCisiaFOp != GeneratingId_rzyIk0gP7ckPNYvhLBWktQ;
             
-            // An undo record is triggered by any add, by Clear, by IsEnabled, by Insert Knot, or
-            // by the Up output of the edge detector on HasChanged, built up by the ORs below.
-            _CoreLibBasics_.Primitive.Boolean._Operations_.OR(__v_gDJKADQWKJTPMqCtZ87HSf,On_Clear_Trigger_GlfFmWTX1riP7IdSVtm785,out bool OR_7s3yVcuywEtMjbpUeqBAUF);
+            // An undo record is triggered by knots added or inserted this frame, by Clear, by
+            // IsEnabled, or by the Up output of the edge detector on HasChanged, built up by the ORs below.
+            _CoreLibBasics_.Primitive.Boolean._Operations_.OR(Trigger_W7KxCOQ0eMhLdoLeJZCMVB && GeneratingId_rzyIk0gP7ckPNYvhLBWktQ != Current_Id_27y9tCLV0HKMgdBoqFBwJg,On_Clear_Trigger_GlfFmWTX1riP7IdSVtm785,out bool OR_7s3yVcuywEtMjbpUeqBAUF);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(OR_7s3yVcuywEtMjbpUeqBAUF,IsEnabled_FIhOXr9FJZpLctC3wjuwwE,out bool OR_n5WtRTyqGTlN1Zi0BNsaMt);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(OR_n5WtRTyqGTlN1Zi0BNsaMt,Trigger_WHEItuYCayCKPf2JNyKv3f,out bool OR_VhoUzOYHbJnMl8HP2q800h);
             TogEdge_P __p_qLAlGdNydJ8OTRuJbN5YUk = __p_AbIUAdO5SrlMVDdKyHeQxy;
